@@ -1,0 +1,42 @@
+#pragma warning disable 1591
+
+namespace ASP
+{
+    #line 1 "..\..\Views\ExchangeTransportRule\AddTransportRule.cshtml"
+    using HC.Web.Models.Exchange;
+    
+    #line default
+    #line hidden
+    using System;
+    using System.Web;
+    using System.Web.Helpers;
+    using System.Web.Mvc;
+    using System.Web.Mvc.Ajax;
+    using System.Web.Mvc.Html;
+    using System.Web.Optimization;
+    using System.Web.Routing;
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Razor", "3.0.0.0")]
+    [System.Web.WebPages.PageVirtualPathAttribute("~/Views/ExchangeTransportRule/AddTransportRule.cshtml")]
+    public partial class _Page_Views_ExchangeTransportRule_AddTransportRule_cshtml : System.Web.Mvc.WebViewPage<HC.Web.Models.Exchange.ExchangeTransportRuleModel>
+    {
+        private static System.Func<HC.Web.Models.Exchange.ExchangeTransRuleConditionsModel, bool> r;
+        private static System.Func<HC.Web.Models.Exchange.ExchangeTransRuleConditionsModel, bool> s;
+        private static System.Func<HC.Web.Models.Exchange.ExchangeTransRuleConditionsModel, bool> t;
+        private static System.Func<HC.Web.Models.Exchange.ExchangeTransRuleActionsModel, bool> u;
+        private static System.Func<HC.Web.Models.Exchange.ExchangeTransRuleActionsModel, bool> v;
+        private static System.Func<HC.Web.Models.Exchange.ExchangeTransRuleActionsModel, bool> w;
+        private static System.Func<HC.Web.Models.Exchange.ExchangeTransRuleConditionsModel, bool> x;
+        public _Page_Views_ExchangeTransportRule_AddTransportRule_cshtml()
+        {
+        }
+        protected global_asax ApplicationInstance
+        {
+            get
+            {
+                return ((global_asax)(this.Context.ApplicationInstance));
+            }
+        }
+    }
+}
+#pragma warning restore 1591
