@@ -10,24 +10,22 @@ namespace ASP
     using System.Web.Mvc;
     using System.Web.Mvc.Ajax;
     using System.Web.Mvc.Html;
-    using System.Web.Optimization;
     using System.Web.Routing;
     using System.Web.Security;
     using System.Web.UI;
     using System.Web.WebPages;
     
     #line 1 "..\..\Areas\AzureTenants\Views\OsTemplates\AddOsTemplate.cshtml"
-    using BRARENEX.Common.Constants;
     
     #line default
     #line hidden
-    using BRARENEX.Web;
-    using BRARENEX.Web.Common;
-    using BRARENEX.Web.Common.Helpers;
+    using HC.Web;
+    using HC.Web.Common;
+    using HC.Web.Common.Helpers;
     
     #line 6 "..\..\Areas\AzureTenants\Views\OsTemplates\AddOsTemplate.cshtml"
-    using BRARENEX.Web.Models;
-    using BRARENEX.Web.Models.Shared;
+    using HC.Web.Models;
+    using HC.Web.Models.Shared;
 
     /// <summary>
     /// Razor view for adding or updating an OS template, typed to VmOsTemplateModel. An
@@ -35,7 +33,7 @@ namespace ASP
     /// either as a normal AJAX form post or, for servers whose selected option has a Provider
     /// attribute of "azure", as a JSON post assembled in script.
     /// </summary>
-    public class _Page_Views_OsTemplates_AddOsTemplate_cshtml : System.Web.Mvc.WebViewPage<BRARENEX.Web.Models.Virtualization.VmOsTemplateModel>
+    public class _Page_Views_OsTemplates_AddOsTemplate_cshtml : System.Web.Mvc.WebViewPage<HC.Web.Models.Virtualization.VmOsTemplateModel>
     {
         public _Page_Views_OsTemplates_AddOsTemplate_cshtml()
         {

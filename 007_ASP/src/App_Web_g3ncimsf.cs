@@ -6,9 +6,6 @@ namespace ASP
     using System.Web.UI;
     using System.Web.Mvc;
     using WebMatrix.Data;
-    using System.Web.Optimization;
-    using WebGrease.Css.Extensions;
-    using Microsoft.Security.Application;
     using System.Web.WebPages.Html;
     
     
@@ -192,26 +189,6 @@ namespace __ASP
         /// Every creator in this class returns a new page instance on each call, typed as object.
         /// The caller has to cast it to the page type it expects.
         /// </summary>
-        private static object Create_ASP__Page_Views_Shared_Loading_cshtml()
-        {
-            return new ASP._Page_Views_Shared_Loading_cshtml();
-        }
-        
-        private static object Create_ASP__Page_Views_Shared_ListMailboxRecipient_cshtml()
-        {
-            return new ASP._Page_Views_Shared_ListMailboxRecipient_cshtml();
-        }
-        
-        private static object Create_ASP__Page_Views_Shared_AutoCompleteCombobox_cshtml()
-        {
-            return new ASP._Page_Views_Shared_AutoCompleteCombobox_cshtml();
-        }
-        
-        private static object Create_ASP__Page_Views_Shared_MultiOption_cshtml()
-        {
-            return new ASP._Page_Views_Shared_MultiOption_cshtml();
-        }
-        
         private static object Create_ASP__Page_Views_Shared_GridRows_cshtml()
         {
             return new ASP._Page_Views_Shared_GridRows_cshtml();
@@ -222,44 +199,9 @@ namespace __ASP
             return new ASP._Page_Views_Shared_Grid_cshtml();
         }
         
-        private static object Create_ASP__Page_Views_Shared_Error_cshtml()
-        {
-            return new ASP._Page_Views_Shared_Error_cshtml();
-        }
-        
-        private static object Create_ASP__Page_Views_Shared_Stats_cshtml()
-        {
-            return new ASP._Page_Views_Shared_Stats_cshtml();
-        }
-        
         private static object Create_ASP__Page_Views_Shared_GridColumns_cshtml()
         {
             return new ASP._Page_Views_Shared_GridColumns_cshtml();
-        }
-        
-        private static object Create_ASP__Page_Views_Shared_Status_cshtml()
-        {
-            return new ASP._Page_Views_Shared_Status_cshtml();
-        }
-        
-        private static object Create_ASP__Page_Views_Shared_QuotaViolationReport_cshtml()
-        {
-            return new ASP._Page_Views_Shared_QuotaViolationReport_cshtml();
-        }
-        
-        private static object Create_ASP__Page_Views_Shared_HcConfigurations_cshtml()
-        {
-            return new ASP._Page_Views_Shared_HcConfigurations_cshtml();
-        }
-        
-        private static object Create_ASP__Page_Views_Shared_MultiSelectList_cshtml()
-        {
-            return new ASP._Page_Views_Shared_MultiSelectList_cshtml();
-        }
-        
-        private static object Create_ASP__Page_Views_Shared_UsedQuotaViolationReport_cshtml()
-        {
-            return new ASP._Page_Views_Shared_UsedQuotaViolationReport_cshtml();
         }
         
         /// <summary>
@@ -271,59 +213,9 @@ namespace __ASP
             return new ASP._Page_Views_Shared_ResourceStats_cshtml();
         }
         
-        private static object Create_ASP__Page_Views_Shared_ConfirmActionStatus_cshtml()
-        {
-            return new ASP._Page_Views_Shared_ConfirmActionStatus_cshtml();
-        }
-        
         private static object Create_ASP__Page_Views_Shared_AsyncCombobox_cshtml()
         {
             return new ASP._Page_Views_Shared_AsyncCombobox_cshtml();
-        }
-        
-        private static object Create_ASP__Page_Views_Shared_SystemMoniteringError_cshtml()
-        {
-            return new ASP._Page_Views_Shared_SystemMoniteringError_cshtml();
-        }
-        
-        private static object Create_ASP__Page_Views_Shared_ListOrganizations_cshtml()
-        {
-            return new ASP._Page_Views_Shared_ListOrganizations_cshtml();
-        }
-        
-        private static object Create_ASP__Page_Views_Shared_OUTree_cshtml()
-        {
-            return new ASP._Page_Views_Shared_OUTree_cshtml();
-        }
-        
-        private static object Create_ASP__Page_Views_Shared_ListOrganizationOUTree_cshtml()
-        {
-            return new ASP._Page_Views_Shared_ListOrganizationOUTree_cshtml();
-        }
-        
-        private static object Create_ASP__Page_Views_Shared_ListMailboxRecipientsRadio_cshtml()
-        {
-            return new ASP._Page_Views_Shared_ListMailboxRecipientsRadio_cshtml();
-        }
-        
-        private static object Create_ASP__Page_Views_Shared_RecipientsList_cshtml()
-        {
-            return new ASP._Page_Views_Shared_RecipientsList_cshtml();
-        }
-        
-        private static object Create_ASP__Page_Views_Shared_MultiOptionUsageBillingUsers_cshtml()
-        {
-            return new ASP._Page_Views_Shared_MultiOptionUsageBillingUsers_cshtml();
-        }
-        
-        private static object Create_ASP__Page_Views_Shared_MultiOptionTable_cshtml()
-        {
-            return new ASP._Page_Views_Shared_MultiOptionTable_cshtml();
-        }
-        
-        private static object Create_ASP__Page_Views_Shared_ListMailboxRecipients_cshtml()
-        {
-            return new ASP._Page_Views_Shared_ListMailboxRecipients_cshtml();
         }
     }
 }

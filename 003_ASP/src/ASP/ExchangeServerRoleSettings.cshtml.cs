@@ -4,7 +4,7 @@ namespace ASP
     using System.Web.Mvc;
     using System.Web.Mvc.Ajax;
     using System.Web.Mvc.Html;
-    using BRARENEX.Web.Common;
+    using HC.Web.Common;
 
     #pragma warning disable 1591
 
@@ -12,7 +12,7 @@ namespace ASP
     /// Razor view for the mail server role settings dialog. Markup and script are emitted in one
     /// pass. Every value embedded in the script is escaped through JsString.
     /// </summary>
-    public class _Page_Views_ServerRoles_ExchangeServerRoleSettings_cshtml : System.Web.Mvc.WebViewPage<BRARENEX.Web.Models.ServerRoles.ExchangeServerRole>
+    public class _Page_Views_ServerRoles_ExchangeServerRoleSettings_cshtml : System.Web.Mvc.WebViewPage<HC.Web.Models.ServerRoles.ExchangeServerRole>
     {
         public _Page_Views_ServerRoles_ExchangeServerRoleSettings_cshtml()
         {
@@ -258,7 +258,7 @@ WriteLiteral("                ");
                            // The options are appended by the script after a successful connection.
                            // The list is empty until then, and Url "#" loads nothing by itself.
                            Write(SharedHelpers.RenderFormRow(Localizer.T(Html, "exchange-server", "ClientAccessServer"),
-                           Html.Partial("AsyncCombobox", new BRARENEX.Web.Models.Shared.AsyncComboboxModel() { Id= "ClientAccessServer", Name= "ClientAccessServer", Url="#", SelValue = !string.IsNullOrEmpty(Model.ClientAccessServer) ? Model.ClientAccessServer : "", CssClass = "form-control mandatory" })
+                           Html.Partial("AsyncCombobox", new HC.Web.Models.Shared.AsyncComboboxModel() { Id= "ClientAccessServer", Name= "ClientAccessServer", Url="#", SelValue = !string.IsNullOrEmpty(Model.ClientAccessServer) ? Model.ClientAccessServer : "", CssClass = "form-control mandatory" })
                           ));
 WriteLiteral("\r\n");
 WriteLiteral("                ");
@@ -294,7 +294,7 @@ WriteLiteral("                ");
                            // Filled by the script only when the selected type is "exchange2010".
                            // Otherwise the whole section stays hidden.
                            Write(SharedHelpers.RenderFormRow(Localizer.T(Html, "exchange-server", "PublicFolderServer"),
-                           Html.Partial("AsyncCombobox", new BRARENEX.Web.Models.Shared.AsyncComboboxModel() { Id = "PublicFolderServer", Name = "PublicFolderServer", Url = "#", SelValue = !string.IsNullOrEmpty(Model.PublicFolderServer) ? Model.PublicFolderServer : "", CssClass = "form-control mandatory" })
+                           Html.Partial("AsyncCombobox", new HC.Web.Models.Shared.AsyncComboboxModel() { Id = "PublicFolderServer", Name = "PublicFolderServer", Url = "#", SelValue = !string.IsNullOrEmpty(Model.PublicFolderServer) ? Model.PublicFolderServer : "", CssClass = "form-control mandatory" })
                           ));
 WriteLiteral("\r\n            </div>\r\n\r\n\r\n\r\n            <div");
 WriteLiteral(" class=\"exchange2010ex exchange2007 connected_successfully\"");
@@ -367,7 +367,7 @@ WriteLiteral("                    ");
                                Write(SharedHelpers.RenderFormRow(Localizer.T(Html, "exchange-server", "RootOrganizationalUnit"),
                                Html.EditorFor(model => model.RootOu, "OUBrowse", new
                                {
-                                   htmlAttributes = new { @class = "form-control mandatory", browseDataModel = new BRARENEX.Web.Models.Shared.BrowseModel { SelectedValue = Model.RootOu }, validationCssClass = "mandatory" }
+                                   htmlAttributes = new { @class = "form-control mandatory", browseDataModel = new HC.Web.Models.Shared.BrowseModel { SelectedValue = Model.RootOu }, validationCssClass = "mandatory" }
                                }),
                                Html.ValidationMessageFor(model => model.RootOu)
                         ));

@@ -11,19 +11,17 @@ namespace ASP {
     using System.Web.Security;
     using System.Web.UI;
     using System.Web.WebPages;
-    using BRARENEX.Web;
-    using BRARENEX.Web.Common.Html;
-    using BRARENEX.Web.Helpers;
-    using BRARENEX.Web.Models.ServerRoles;
+    using HC.Web;
+    using HC.Web.Common.Html;
+    using HC.Web.Models.ServerRoles;
     
     using System.Collections.Generic;
     using System.Web.Mvc.Html;
     using System.Web.Mvc.Ajax;
-    using BRARENEX.Web.Common;
-    using BRARENEX.Web.Common.Html;
-    using BRARENEX.Web.Helpers;
-    using BRARENEX.Web.Models.Shared;
-    using BRARENEX.Web.Models.ServerRoles;
+    using HC.Web.Common;
+    using HC.Web.Common.Html;
+    using HC.Web.Models.Shared;
+    using HC.Web.Models.ServerRoles;
     using System;
     using System.Collections.Generic;
     using System.Net;
@@ -37,10 +35,10 @@ namespace ASP {
     using System.Web.UI;
     using System.Web.WebPages;
     
-    using BRARENEX.Web.Common;
+    using HC.Web.Common;
     using System;
     
-    public class _Page_Views_ServerRoles_MailServerRoleSettings_cshtml : System.Web.Mvc.WebViewPage<BRARENEX.Web.Models.ServerRoles.MailServerRole> {
+    public class _Page_Views_ServerRoles_MailServerRoleSettings_cshtml : System.Web.Mvc.WebViewPage<HC.Web.Models.ServerRoles.MailServerRole> {
         public _Page_Views_ServerRoles_MailServerRoleSettings_cshtml() {
         }
         protected global_asax ApplicationInstance {

@@ -10,22 +10,20 @@ namespace ASP
     using System.Web.Mvc;
     using System.Web.Mvc.Ajax;
     using System.Web.Mvc.Html;
-    using System.Web.Optimization;
     using System.Web.Routing;
     using System.Web.Security;
     using System.Web.UI;
     using System.Web.WebPages;
-    using BRARENEX.Web;
-    using BRARENEX.Web.Common;
-    using BRARENEX.Web.Common.Helpers;
-    using BRARENEX.Web.Models;
-    using BRARENEX.Web.Models.Shared;
-    using BRARENEX.Web.Models.ServerRoles;
+    using HC.Web;
+    using HC.Web.Common;
+    using HC.Web.Common.Helpers;
+    using HC.Web.Models;
+    using HC.Web.Models.Shared;
+    using HC.Web.Models.ServerRoles;
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("RazorGenerator", "2.0.0.0")]
     [System.Web.WebPages.PageVirtualPathAttribute("~/Areas/MSD/Views/ServerRoles/WebServerRoleSettings.cshtml")]
-    [System.Web.WebPages.PageVirtualPathAttribute("Areas/MSD/Views/ServerRoles/WebServerRoleSettings.cshtml")]
-    public partial class _Page_Views_ServerRoles_WebServerRoleSettings_cshtml : System.Web.Mvc.WebViewPage<BRARENEX.Web.Models.ServerRoles.WebServerRole>
+    public partial class _Page_Views_ServerRoles_WebServerRoleSettings_cshtml : System.Web.Mvc.WebViewPage<HC.Web.Models.ServerRoles.WebServerRole>
     {
         public override void Execute()
         {
@@ -564,7 +562,7 @@ WriteLiteral("            ");
 WriteLiteral("\r\n        </h3>\r\n");
 
 Write(SharedHelpers.RenderFormRow(Localizer.T(Html, "web-server", "FTPServer"),
-                                                         BRARENEX.Web.Common.Helpers.InputMaskHelper.DisplayLabel(Html, Model.SelectedFtpServerType)
+                                                         HC.Web.Common.Helpers.InputMaskHelper.DisplayLabel(Html, Model.SelectedFtpServerType)
                                                          ));
 
 WriteLiteral("        <div");
@@ -756,7 +754,7 @@ WriteLiteral("                        ");
 WriteLiteral("\r\n                    </h3>\r\n");
 
 Write(SharedHelpers.RenderFormRow(Localizer.T(Html, "web-server", "StatsServerType"),
-                                                            BRARENEX.Web.Common.Helpers.InputMaskHelper.DisplayLabel(Html, Model.StatServerType)));
+                                                            HC.Web.Common.Helpers.InputMaskHelper.DisplayLabel(Html, Model.StatServerType)));
 
                                 switch (Model.StatServerType.ToUpperInvariant())
                                 {
@@ -974,7 +972,7 @@ WriteLiteral("                        ");
 WriteLiteral("\r\n                    </h3>\r\n");
 
 Write(SharedHelpers.RenderFormRow(Localizer.T(Html, "web-server", "StatsServerType"),
-                                                            BRARENEX.Web.Common.Helpers.InputMaskHelper.DisplayLabel(Html, Model.StatServerType)));
+                                                            HC.Web.Common.Helpers.InputMaskHelper.DisplayLabel(Html, Model.StatServerType)));
 
                                 switch (Model.StatServerType.ToUpperInvariant())
                                 {

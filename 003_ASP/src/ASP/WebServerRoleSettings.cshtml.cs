@@ -16,7 +16,7 @@ namespace ASP
     using HC.Web;
     using HC.Web.Models;
 
-    public partial class _Page_Views_ServerRoles_WebServerRoleSettings_cshtml : System.Web.Mvc.WebViewPage<HC.Web.Models.ServerRoles.WebServerRole>
+    public partial class _Page_Views_ServerRoles_WebServerRoleSettings_cshtml
     {
         public _Page_Views_ServerRoles_WebServerRoleSettings_cshtml()
         {

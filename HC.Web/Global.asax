@@ -1,0 +1,1 @@
+<%@ Application ClassName="HcApplication" Inherits="ASP.global_asax" Language="C#" %>
