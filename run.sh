@@ -49,9 +49,9 @@ http {
 }
 CONF
 
-# The site writes its run-time data (saved settings, the stand-in's working copy) here, not to tracked files.
-export HC_DATA_DIR=${HC_DATA_DIR:-$run/data}
-mkdir -p "$HC_DATA_DIR"
+# The site writes its run-time data (saved settings, the stand-in's working copy) to HC.Web/App_Data/Run,
+# which git ignores; a test run starts on fresh data of its own.
+if [ "$mode" = test ]; then export HC_DATA_DIR=$run/data; fi
 fastcgi-mono-server4 /applications=/:"$top/HC.Web" /socket=tcp:127.0.0.1:$fcgi > "$run/logs/mono.log" 2>&1 &
 mono_pid=$!
 nginx -c "$run/nginx.conf" -p "$run" -g 'daemon off;' &

@@ -9,6 +9,8 @@ namespace HC.Web.Models.Servers
     public class ServerModel
     {
         public int ServerId { get; set; }
+        /// <summary>The role that a list of servers offers (set where the list is made).</summary>
+        [XmlIgnore]
         public int ServerRoleId { get; set; }
         public string ServerIp { get; set; }
         public string DisplayName { get; set; }
@@ -16,6 +18,12 @@ namespace HC.Web.Models.Servers
 
         [XmlElement("Role")]
         public List<ServerRoleModel> Roles { get; set; }
+
+        /// <summary>The example servers and their roles, from App_Data/Servers.xml.</summary>
+        public static List<ServerModel> All()
+        {
+            return HC.Web.Common.AppData.Read<List<ServerModel>>("Servers.xml") ?? new List<ServerModel>();
+        }
     }
 
     public class ServerRoleModel

@@ -1,0 +1,46 @@
+namespace HC.Web.Controllers
+{
+    using System.Linq;
+    using System.Web;
+    using System.Web.Mvc;
+    using HC.Web.Common;
+
+    /// <summary>
+    /// What every controller of the panel answers with: the result script that the pages' Ajax
+    /// forms run, showing a success or error message in the layout's status popup.
+    /// </summary>
+    public abstract class BaseController : Controller
+    {
+        /// <summary>
+        /// Script that shows the message for this result: "Success", or the text for the error
+        /// code (a general error when the code is empty or unknown).
+        /// </summary>
+        protected JavaScriptResult ResultScript(bool success, string errorCode = null, bool closeDialog = true, bool hideMsg = false)
+        {
+            string key = success ? "Success" : errorCode;
+            string message = Localizer.T(null, "result-message", key ?? "");
+            if (!success && (string.IsNullOrEmpty(errorCode) || message == key))
+            {
+                message = Localizer.T(null, "result-message", "GeneralError");
+            }
+            return MessageScript(success, message, closeDialog, hideMsg);
+        }
+
+        /// <summary>Script that shows why the posted form was refused: its validation errors.</summary>
+        protected JavaScriptResult InvalidModelScript()
+        {
+            string message = string.Join(" ", ModelState.Values.SelectMany(v => v.Errors)
+                .Select(e => string.IsNullOrEmpty(e.ErrorMessage) ? Localizer.T(null, "result-message", "InvalidValue") : e.ErrorMessage));
+            return MessageScript(false, message, false, false);
+        }
+
+        private static JavaScriptResult MessageScript(bool success, string message, bool closeDialog, bool hideMsg)
+        {
+            return new JavaScriptResult
+            {
+                Script = string.Format("Layout.ShowStatusMsg({0}, \"{1}\", {2}, {3});", success ? "true" : "false",
+                    HttpUtility.JavaScriptStringEncode(message), closeDialog ? "true" : "false", hideMsg ? "true" : "false")
+            };
+        }
+    }
+}

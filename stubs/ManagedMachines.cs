@@ -1,0 +1,99 @@
+// STAND-IN: the remote machines that the panel commands (Exchange and Active Directory, mail, web
+// and FTP servers, DNS servers and their APIs, Hyper-V and VMware hosts, Amazon) are not rebuilt.
+// This class answers for them from stubs/ManagedMachines.xml: the hosts that exist, the credentials
+// each accepts, and what each holds. A change is written to a working copy in the data folder,
+// never to the tracked file.
+namespace HC.Stubs
+{
+    using System;
+    using System.Collections.Generic;
+    using System.IO;
+    using System.Linq;
+    using System.Web;
+    using System.Xml.Linq;
+    using HC.Web.Common;
+
+    public static class ManagedMachines
+    {
+        public const string HostNotFound = "HostNotFound";
+        public const string InvalidCredentials = "InvalidCredentials";
+
+        private const string FileName = "ManagedMachines.xml";
+        private static readonly object Sync = new object();
+        private static XElement machines;
+
+        /// <summary>The lock to hold while reading or changing the items.</summary>
+        public static object Lock
+        {
+            get { return Sync; }
+        }
+
+        private static XElement Root
+        {
+            get
+            {
+                if (machines == null)
+                {
+                    string copy = Path.Combine(AppData.DataFolder, FileName);
+                    machines = XElement.Load(File.Exists(copy) ? copy
+                        : Path.Combine(HttpRuntime.AppDomainAppPath, "..", "stubs", FileName));
+                }
+                return machines;
+            }
+        }
+
+        /// <summary>The host listed under this address (or host name), or null.</summary>
+        public static XElement Host(string address)
+        {
+            lock (Sync)
+            {
+                return Root.Elements("Host").FirstOrDefault(h =>
+                    string.Equals((string)h.Attribute("Address"), (address ?? "").Trim(), StringComparison.OrdinalIgnoreCase)
+                    || string.Equals((string)h.Attribute("Name"), (address ?? "").Trim(), StringComparison.OrdinalIgnoreCase));
+            }
+        }
+
+        /// <summary>
+        /// Logs on to a host: null when it is listed and takes these credentials, else the error code.
+        /// </summary>
+        public static string Connect(string address, string user, string password)
+        {
+            XElement host = Host(address);
+            if (host == null)
+            {
+                return HostNotFound;
+            }
+            return string.Equals((string)host.Attribute("User"), user, StringComparison.OrdinalIgnoreCase)
+                && (string)host.Attribute("Password") == password ? null : InvalidCredentials;
+        }
+
+        /// <summary>The host's items of one kind (its child elements of that name); none for an unknown host.</summary>
+        public static List<XElement> Items(string address, string kind)
+        {
+            lock (Sync)
+            {
+                XElement host = Host(address);
+                return host == null ? new List<XElement>() : host.Elements(kind).ToList();
+            }
+        }
+
+        /// <summary>Every item of one kind, on whichever host holds it.</summary>
+        public static List<XElement> AllItems(string kind)
+        {
+            lock (Sync)
+            {
+                return Root.Elements("Host").SelectMany(h => h.Elements(kind)).ToList();
+            }
+        }
+
+        /// <summary>Writes the items, as changed, to the working copy.</summary>
+        public static void Save()
+        {
+            lock (Sync)
+            {
+                Directory.CreateDirectory(AppData.DataFolder);
+                Root.Save(Path.Combine(AppData.DataFolder, FileName));
+            }
+        }
+    }
+}
