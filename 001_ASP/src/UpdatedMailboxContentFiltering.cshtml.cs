@@ -614,7 +614,7 @@ WriteLiteral(">\r\n    $.validator.unobtrusive.parse(\'#contentfilteringsettings
 "n uncheckAllRadios() {\n            $(\'#ServerDefault\').prop(\'checked\', false);\n   " +
 "         $(\'#DisableAntispam\').prop(\'checked\', false);\n            $(\'#CustomAntispam" +
 "\').prop(\'checked\', false);\n        }\n\n        // Event listeners for radio buttons\n    " +
-"    $(\'input[type=\"radio\"]\').on(\'change\', function () {\n            uncheckAllRadios()" +
+"    $(\'input[name=\"ContentFilteringConfig\"]\').on(\'change\', function () {\n            uncheckAllRadios()" +
 ";\n            $(this).prop(\'checked\', true);\n        });\r\n                \r\n       " +
 " // Handle change for AntispamBypassEnabled to toggle content visibility\n        $(\'#" +
 "DisableAntispam, #CustomAntispam, #ServerDefault\').change(function () {\n            if " +

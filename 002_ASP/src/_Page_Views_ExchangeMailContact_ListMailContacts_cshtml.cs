@@ -73,7 +73,7 @@ WriteLiteral("\r\n\r\n\r\n");
                 CurSortOrder = Model.SortOrder,
 
                 Buttons = new List<HC.Web.Models.Shared.ButtonModel>{
-                            new HC.Web.Models.Shared.ButtonModel{ Name = "btnDashboard", DisplayText=HC.Web.Common.Localizer.T(Html,"list-exgmailboxes","Dashboard"),ShowIf="Obj.IsAccessDenied == false", Onclick = "MailContact.ShowDashboard(this);", Image = "delete.png"},
+                            new HC.Web.Models.Shared.ButtonModel{ Name = "btnDashboard", DisplayText=HC.Web.Common.Localizer.T(Html,"list-exgmailboxes","Dashboard"),ShowIf="Obj.IsAccessDenied == false", Onclick = "MailContact.ShowDashboard(this);"},
                             new HC.Web.Models.Shared.ButtonModel{ Name = "btnEnDisable",ShowIf= "Obj.OrganizationMSOLId == null || Obj.OrganizationMSOLId ==\"\"", DisplayText =String.Format("Obj.IsDisabled  == true ?  \"{0}\"  : \"{1}\"",HC.Web.Common.Localizer.T(Html,"list-mailcontact","Enable"), HC.Web.Common.Localizer.T(Html,"list-mailcontact","Disable")),EvalDisplayText = true, Onclick = "MailContact.EnDisableMailContact(this);"},
                             new HC.Web.Models.Shared.ButtonModel{ Name = "btnDel", DisplayText=HC.Web.Common.Localizer.T(Html,"list-mailcontact","Delete"), Onclick = "MailContact.DeleteMailContact(this);", Image = "delete.png"},
                         }

@@ -47,7 +47,7 @@ namespace ASP
                     WriteAttribute("name", Tuple.Create(" name=\"", 0), Tuple.Create("\"", 0),
                         Tuple.Create(Tuple.Create("", 0), Tuple.Create<object, int>(name.Trim(), 0), false));
                     WriteAttribute("value", Tuple.Create(" value=\"", 0), Tuple.Create("\"", 0),
-                        Tuple.Create(Tuple.Create("", 0), Tuple.Create<object, int>(Value(row, name.Trim()), 0), false));
+                        Tuple.Create(Tuple.Create("", 0), Tuple.Create<object, int>(Convert.ToString(Value(row, name.Trim())), 0), false));
                     WriteLiteral(" />");
                 }
                 WriteLiteral("</td>");
