@@ -38,9 +38,7 @@ namespace ASP
                 }
                 WriteLiteral("</li>\r\n");
             }
-            WriteLiteral("</ol>\r\n<h2>");
-            Write(Model.DisplayName);
-            WriteLiteral("</h2>\r\n<div class=\"ibox widget\"");
+            WriteLiteral("</ol>\r\n<div class=\"ibox widget\"");
             WriteAttribute("data-url", System.Tuple.Create(" data-url=\"", 0), System.Tuple.Create("\"", 0),
                 System.Tuple.Create(System.Tuple.Create("", 0), System.Tuple.Create<object, int>(
                     Url.Action("UpdatedMailboxContentFiltering", "ExgMailbox", new { mailboxId = Model.MailboxId }), 0), false));

@@ -5,6 +5,7 @@ namespace HC.Web.Controllers
     using System.Web.Mvc;
     using System.Xml.Linq;
     using HC.Stubs;
+    using HC.Web.Common;
     using HC.Web.Models.Exchange;
 
     /// <summary>
@@ -31,6 +32,7 @@ namespace HC.Web.Controllers
             bool descending = string.Equals(sortOrder, "DESC", StringComparison.OrdinalIgnoreCase);
             page = Math.Max(page, 1);
             pageSize = pageSize < 1 ? 10 : pageSize;
+            ViewBag.Title = Localizer.T(null, "resource-stats", "MailContact");
             ViewBag.OrganizationMSOLId = (string)organization.Attribute("MSOLId");
             return View(new ExchangeMailContactsModel
             {

@@ -30,6 +30,7 @@ namespace HC.Web.Controllers
                 UsedQuantity = ExchangeItems.OfOrganization(kind, organizationId).Count,
                 TotalCount = ManagedMachines.AllItems(kind).Count
             }).ToList();
+            ViewBag.Title = organizationId;
             return View(new ResourceStatsListModel { ResourceStats = stats, TotalResourceStatsRecords = stats.Count });
         }
     }

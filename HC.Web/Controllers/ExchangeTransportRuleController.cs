@@ -4,6 +4,7 @@ namespace HC.Web.Controllers
     using System.Web.Mvc;
     using System.Xml.Linq;
     using HC.Stubs;
+    using HC.Web.Common;
     using HC.Web.Models.Exchange;
 
     /// <summary>An organization's new transport rule, saved on the Exchange stand-in.</summary>
@@ -12,7 +13,11 @@ namespace HC.Web.Controllers
         public ActionResult AddTransportRule(string organizationId)
         {
             return ExchangeItems.Find("Organization", organizationId) == null ? (ActionResult)HttpNotFound()
-                : View(new ExchangeTransportRuleModel { OrganizationId = organizationId });
+                : View(new ExchangeTransportRuleModel
+                {
+                    OrganizationId = organizationId,
+                    Title = Localizer.T(null, "transport-rule", "AddTransportRule")
+                });
         }
 
         /// <summary>
