@@ -45,11 +45,20 @@ namespace HC.Stubs
         /// <summary>The host listed under this address (or host name), or null.</summary>
         public static XElement Host(string address)
         {
+            return Hosts(address).FirstOrDefault();
+        }
+
+        /// <summary>
+        /// Every entry listed under this address (or host name): one machine may be listed once per
+        /// service it runs, each entry with the credentials that service takes.
+        /// </summary>
+        private static List<XElement> Hosts(string address)
+        {
             lock (Sync)
             {
-                return Root.Elements("Host").FirstOrDefault(h =>
+                return Root.Elements("Host").Where(h =>
                     string.Equals((string)h.Attribute("Address"), (address ?? "").Trim(), StringComparison.OrdinalIgnoreCase)
-                    || string.Equals((string)h.Attribute("Name"), (address ?? "").Trim(), StringComparison.OrdinalIgnoreCase));
+                    || string.Equals((string)h.Attribute("Name"), (address ?? "").Trim(), StringComparison.OrdinalIgnoreCase)).ToList();
             }
         }
 
@@ -58,23 +67,19 @@ namespace HC.Stubs
         /// </summary>
         public static string Connect(string address, string user, string password)
         {
-            XElement host = Host(address);
-            if (host == null)
+            List<XElement> hosts = Hosts(address);
+            if (hosts.Count == 0)
             {
                 return HostNotFound;
             }
-            return string.Equals((string)host.Attribute("User"), user, StringComparison.OrdinalIgnoreCase)
-                && (string)host.Attribute("Password") == password ? null : InvalidCredentials;
+            return hosts.Any(h => string.Equals((string)h.Attribute("User"), user, StringComparison.OrdinalIgnoreCase)
+                && (string)h.Attribute("Password") == password) ? null : InvalidCredentials;
         }
 
-        /// <summary>The host's items of one kind (its child elements of that name); none for an unknown host.</summary>
+        /// <summary>The host's items of one kind (child elements of that name, under any of its entries); none for an unknown host.</summary>
         public static List<XElement> Items(string address, string kind)
         {
-            lock (Sync)
-            {
-                XElement host = Host(address);
-                return host == null ? new List<XElement>() : host.Elements(kind).ToList();
-            }
+            return Hosts(address).SelectMany(h => h.Elements(kind)).ToList();
         }
 
         /// <summary>Every item of one kind, on whichever host holds it.</summary>
