@@ -1296,7 +1296,7 @@ WriteLiteral("\r\n");
 WriteLiteral("                    ");
 
 Write(SharedHelpers.RenderFormRowCheckBox(Localizer.T(Html, "web-server", "FastCGI"),
-                            Html.CheckBox("fastcgienabled", "true"),
+                            Html.CheckBox("fastcgienabled", true),
                             null, false, Localizer.T(Html, "web-server", "Enable"), ""));
 
 WriteLiteral("\r\n\r\n                    <div");
@@ -2073,7 +2073,7 @@ WriteLiteral("\r\n");
 WriteLiteral("                        ");
 
 Write(SharedHelpers.RenderFormRowCheckBox(Localizer.T(Html, "web-server", "suEXECEnabled"),
-                            Html.CheckBox("fastcgienabled", "true"),
+                            Html.CheckBox("fastcgienabled", true),
                             null, false, Localizer.T(Html, "web-server", "Enable"), ""));
 
 WriteLiteral("\r\n\r\n                        <div");
@@ -2246,12 +2246,6 @@ WriteLiteral("                                <label");
 WriteAttribute("class", Tuple.Create(" class=\"", 48760), Tuple.Create("\"", 48838)
 , Tuple.Create(Tuple.Create("", 48768), Tuple.Create("radio-inline", 48768), true)
 , Tuple.Create(Tuple.Create(" ", 48780), Tuple.Create("col-sm-4", 48781), true)
-, Tuple.Create(Tuple.Create(" ", 48789), Tuple.Create<System.Object, System.Int32>(new HelperResult(__razor_helper_writer => {
-    if (i == 1)
-    {
-        WriteLiteralTo(__razor_helper_writer, "  checked");
-    }
-}), 48790), false)
 , Tuple.Create(Tuple.Create(" ", 48837), Tuple.Create("", 48837), true)
 );
 
@@ -2259,7 +2253,7 @@ WriteLiteral(">\r\n");
 
 WriteLiteral("                                    ");
 
-Write(Html.RadioButtonFor(x => x.DotNetVersion, (string)name));
+Write(Html.RadioButtonFor(x => x.DotNetVersion, (string)name, i == 1 && Model.DotNetVersion == null ? new { @checked = "checked" } : null));
 
 WriteLiteral("\r\n");
 

@@ -5,6 +5,7 @@ namespace HC.Web.Models.ServerRoles
 
     public class WebServerRole
     {
+        [Required]
         public string Webspace { get; set; }
         public string StatServerType { get; set; }
         public string SelectedFtpServerType { get; set; }
@@ -18,7 +19,7 @@ namespace HC.Web.Models.ServerRoles
         public string DefaultOrganizationalUnit { get; set; }
         public bool ApplicationPoolEnabled { get; set; }
         [Range(1, 65535)]
-        public int WebServerPort { get; set; }
+        public int? WebServerPort { get; set; }
         public string ConfFilePath { get; set; }
         public string PidFilePath { get; set; }
         public string ServiceFilePath { get; set; }
@@ -49,6 +50,7 @@ namespace HC.Web.Models.ServerRoles
         public string PhpIniPath { get; set; }
         public string DotNetVersion { get; set; }
         public string IpLessDomainIp { get; set; }
+        public string IpLessFtpSite { get; set; }
     }
 
     /// <summary>
