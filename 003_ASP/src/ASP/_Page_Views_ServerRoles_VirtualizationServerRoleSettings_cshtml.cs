@@ -294,7 +294,7 @@ WriteLiteral("\r\n");
 
 WriteLiteral("            ");
 
-Write(SharedHelpers.RenderFormRow(Localizer.T(Html, "virtualization-server", "AdministratorPassword"), Html.EditorFor(model => model.AdministratorPassword, new { @class = "form-control mandatory", @new = "buttonStateChanger" }), Html.ValidationMessageFor(model => model.AdministratorPassword)));
+Write(SharedHelpers.RenderFormRow(Localizer.T(Html, "virtualization-server", "AdministratorPassword"), Html.EditorFor(model => model.AdministratorPassword, new { @class = "form-control mandatory buttonStateChanger" }), Html.ValidationMessageFor(model => model.AdministratorPassword)));
 
 WriteLiteral("\r\n            <div");
 
@@ -714,7 +714,7 @@ WriteLiteral(" type=\"submit\"");
 
 WriteLiteral(" name=\"btnSave\"");
 
-WriteLiteral(" id=\"btnSave\"");
+WriteLiteral(" id=\"SaveSettings\"");
 
 WriteLiteral(" onclick=\"Servers.RemoveVirtualizationExtraValues();\"");
 

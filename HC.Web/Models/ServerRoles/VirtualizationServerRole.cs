@@ -18,6 +18,7 @@ namespace HC.Web.Models.ServerRoles
         [Required]
         public string ServerName { get; set; }
         public string DomainName { get; set; }
+        [Required]
         public string ServerApiUrl { get; set; }
         public string FingerPrints { get; set; }
         [Required]
@@ -82,7 +83,7 @@ namespace HC.Web.Models.ServerRoles
         public string AdminName { get; set; }
         [Required, DataType(DataType.Password)]
         public string MySqlAdminPassword { get; set; }
-        [DataType(DataType.Password), System.ComponentModel.DataAnnotations.Compare("MySqlAdminPassword")]
+        [DataType(DataType.Password), System.ComponentModel.DataAnnotations.Compare("MySqlAdminPassword", ErrorMessage = "The passwords do not match.")]
         public string MySqlConfirmPassword { get; set; }
     }
 }
