@@ -714,7 +714,7 @@ WriteLiteral(" type=\"submit\"");
 
 WriteLiteral(" name=\"btnSave\"");
 
-WriteLiteral(" id=\"SaveSettings\"");
+WriteLiteral(" id=\"btnSave\"");
 
 WriteLiteral(" onclick=\"Servers.RemoveVirtualizationExtraValues();\"");
 
