@@ -15,6 +15,15 @@ if [ ${#need[@]} -gt 0 ]; then
   DEBIAN_FRONTEND=noninteractive apt-get install -y -qq "${need[@]}" >/dev/null
 fi
 
+# The pages' third-party script and style (HC.Web/package.json), served from /node_modules/.
+if [ ! -d HC.Web/node_modules ]; then
+  if ! command -v npm >/dev/null; then
+    apt-get update -qq
+    DEBIAN_FRONTEND=noninteractive apt-get install -y -qq nodejs npm >/dev/null
+  fi
+  (cd HC.Web && npm ci --no-audit --no-fund)
+fi
+
 dotnet build HC.Web/HC.Web.csproj -nologo -v q
 
 if [ "$mode" = test ]; then
