@@ -46,8 +46,9 @@ namespace ASP
                     WriteLiteral("<input type=\"hidden\"");
                     WriteAttribute("name", Tuple.Create(" name=\"", 0), Tuple.Create("\"", 0),
                         Tuple.Create(Tuple.Create("", 0), Tuple.Create<object, int>(name.Trim(), 0), false));
+                    // As text: Razor writes a bool attribute as value="value" or leaves it out.
                     WriteAttribute("value", Tuple.Create(" value=\"", 0), Tuple.Create("\"", 0),
-                        Tuple.Create(Tuple.Create("", 0), Tuple.Create<object, int>(Value(row, name.Trim()), 0), false));
+                        Tuple.Create(Tuple.Create("", 0), Tuple.Create<object, int>(Convert.ToString(Value(row, name.Trim())), 0), false));
                     WriteLiteral(" />");
                 }
                 WriteLiteral("</td>");
