@@ -127,8 +127,10 @@ namespace HC.Web.Tests
             const string check = "/Dns/CheckSimpleDnsConnectivity?serverId=1&selectedDnsType=simpledns8&apiUrl=http%3A%2F%2F127.0.5.1%3A8053%2F&userId=dnsadmin&password=";
             var right = await Site.Get(check + "SimpleDns%232024");
             var wrong = await Site.Get(check + "wrong");
+            var shown = await Site.Get("/ServerRoles/RenderResultMessage?success=true&errorCode=Connected&closeDialog=false&hideMsg=true");
 
-            Assert.Contains("\"isConnected\":\"true\"", right.Body);
+            Assert.Contains("\"isConnected\":\"true\",\"ErrorCode\":\"Connected\"", right.Body);
+            Assert.Contains("\"The server accepted the connection.\"", shown.Body);
             Assert.Equal(HttpStatusCode.OK, wrong.Status);
             Assert.Contains("\"isConnected\":\"false\",\"ErrorCode\":\"InvalidCredentials\"", wrong.Body);
         }

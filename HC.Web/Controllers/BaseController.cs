@@ -12,16 +12,15 @@ namespace HC.Web.Controllers
     public abstract class BaseController : Controller
     {
         /// <summary>
-        /// Script that shows the message for this result: "Success", or the text for the error
-        /// code (a general error when the code is empty or unknown).
+        /// Script that shows the message for this result: the text for its code (such as a failure's
+        /// error code), else "Success" or a general error.
         /// </summary>
         protected JavaScriptResult ResultScript(bool success, string errorCode = null, bool closeDialog = true, bool hideMsg = false)
         {
-            string key = success ? "Success" : errorCode;
-            string message = Localizer.T(null, "result-message", key ?? "");
-            if (!success && (string.IsNullOrEmpty(errorCode) || message == key))
+            string message = Localizer.T(null, "result-message", errorCode ?? "");
+            if (string.IsNullOrEmpty(errorCode) || message == errorCode)
             {
-                message = Localizer.T(null, "result-message", "GeneralError");
+                message = Localizer.T(null, "result-message", success ? "Success" : "GeneralError");
             }
             return MessageScript(success, message, closeDialog, hideMsg);
         }
