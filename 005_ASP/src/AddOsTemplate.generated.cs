@@ -191,7 +191,7 @@ WriteLiteral(">\r\n");
             #line hidden
             
             #line 78 "..\..\Areas\AzureTenants\Views\OsTemplates\AddOsTemplate.cshtml"
-       Localizer.T(Html,"add-ostemplate","AddOSTemplate");
+       Write(Localizer.T(Html,"add-ostemplate","AddOSTemplate"));
 
             
             #line default
@@ -206,7 +206,7 @@ WriteLiteral(">\r\n");
             #line hidden
             
             #line 81 "..\..\Areas\AzureTenants\Views\OsTemplates\AddOsTemplate.cshtml"
-       Localizer.T(Html,"add-ostemplate","UpdateOSTemplate");
+       Write(Localizer.T(Html,"add-ostemplate","UpdateOSTemplate"));
 
             
             #line default

@@ -65,7 +65,7 @@ namespace HC.Web.Controllers
             return ResultScript(true);
         }
 
-        private static string SettingsFile(int roleId)
+        internal static string SettingsFile(int roleId)
         {
             return "RoleSettings/" + roleId + ".xml";
         }
