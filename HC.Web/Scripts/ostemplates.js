@@ -25,7 +25,7 @@ var OsTemplates = {
     },
 
     // For the selected server: its provider and base OS types (the template's own selected), and its
-    // provider's rows; an Azure server gets its image configuration in place of the disk and network rows.
+    // provider's rows; an Azure server gets its image configuration in place of the rows its post leaves out.
     FilterBaseOsTypesWithProvider: function (providerId) {
         var server = OsTemplates.servers[$("#AddOsTemplate select#ServerId").prop("selectedIndex")];
         if (!server) {
@@ -39,7 +39,7 @@ var OsTemplates = {
             baseOsTypes.append($("<option>", { value: os.Value, text: os.DisplayName, selected: os.Value == $("#SelectedComp").val() }));
         });
         $("#AddOsTemplate .provider_div, #AddOsTemplate .tobehidden").toggleClass("hidden", azure);
-        $("#AddOsTemplate #VhdPath").closest(".form-group").toggleClass("hidden", azure);
+        $("#AddOsTemplate").find("#VhdPath, #AdminName, #provisioningDropdown, #advancedOptions").closest(".form-group").toggleClass("hidden", azure);
         $("#PublicVLan, #PrivateVLan").toggle(!azure);
         ShowHideDynamicMemory();
         OsTemplates.ShowHideGenertionType(providerId);
