@@ -53,11 +53,12 @@ namespace HC.Web.Models.ServerRoles
         public string SelectedMailServerType { get; set; }
         [XmlIgnore]
         public IEnumerable<SelectListItem> MailServerTypes { get; set; }
+        [Required]
         public string ServerIp { get; set; }
         public string AdminUser { get; set; }
         [DataType(DataType.Password)]
         public string AdminPassword { get; set; }
-        [DataType(DataType.Password)]
+        [DataType(DataType.Password), System.ComponentModel.DataAnnotations.Compare("AdminPassword")]
         public string ConfirmAdminPassword { get; set; }
         public string Port { get; set; }
         public bool IsHttps { get; set; }
@@ -67,7 +68,7 @@ namespace HC.Web.Models.ServerRoles
         public string DsnUsername { get; set; }
         [DataType(DataType.Password)]
         public string DsnPassword { get; set; }
-        [DataType(DataType.Password)]
+        [DataType(DataType.Password), System.ComponentModel.DataAnnotations.Compare("DsnPassword")]
         public string ConfirmDsnPassword { get; set; }
         public string ListAdministrator { get; set; }
         public string RootAddress { get; set; }
