@@ -620,7 +620,7 @@ WriteLiteral("\r\n<script>\r\n\r\n    $.validator.unobtrusive.parse('form#Exchan
 "        else\r\n" +
 "            $(\"#multipleDomains\").val(comsep);\r\n" +
 "        $('input[name=\"dc\"]:checked').each(function () {\r\n" +
-"            domainController = this.value;\r\n" +
+"            var domainController = this.value;\r\n" +
 "                var row = $(this).closest('tr');\r\n" +
 "                row.find(\".status\").addClass(\"spinnerbg\");\r\n" +
 "\r\n" +
@@ -731,6 +731,7 @@ WriteLiteral("', exchangeServerType: exchangeServerType, hostName: hostName, use
 "\r\n" +
 "        $('form#ExchangeServer #MailboxServerDetails').empty();\r\n" +
 "        $('form#ExchangeServer #ClientAccessServer').empty();\r\n" +
+"        $('form#ExchangeServer #PublicFolderServer').empty();\r\n" +
 "        $('form#ExchangeServer #DomainController').empty();\r\n" +
 "\r\n" +
 "        var exchangeServerType = $('form#ExchangeServer #SelectedExchangeServerType').val();\r\n" +
@@ -850,7 +851,7 @@ WriteLiteral("',\r\n" +
 WriteLiteral("\" == this.IpAddress) {\r\n" +
 "                            option.attr('Selected', 'selected');\r\n" +
 "                        }\r\n" +
-"                        option.attr('value', this.DispalyName).text(this.DisplayName);\r\n" +
+"                        option.attr('value', this.IpAddress).text(this.DisplayName);\r\n" +
 "                        $('form#ExchangeServer #PublicFolderServer').append(option);\r\n" +
 "                        //}\r\n" +
 "                    }\r\n" +
