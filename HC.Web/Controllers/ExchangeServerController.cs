@@ -15,14 +15,13 @@ namespace HC.Web.Controllers
     /// </summary>
     public class ExchangeServerController : BaseController
     {
-        public JsonResult CheckExchangeServerConnection(string serverIp, string exchangeServerType, string hostName, string userName, string userPassword)
+        public JsonResult CheckExchangeServerConnection(string hostName, string userName, string userPassword)
         {
             return ConnectionStatus(ManagedMachines.Connect(hostName, userName, userPassword));
         }
 
         /// <summary>Whether the Exchange host and then the domain controller take their credentials.</summary>
-        public JsonResult CheckAdConnectivity(string serverIp, string exchangeServerType, string hostName, string userName, string userPassword,
-            string domainController, string dcAdminLogin, string dcPassword)
+        public JsonResult CheckAdConnectivity(string hostName, string userName, string userPassword, string domainController, string dcAdminLogin, string dcPassword)
         {
             return ConnectionStatus(ManagedMachines.Connect(hostName, userName, userPassword)
                 ?? Logon(DomainControllerItem(domainController), dcAdminLogin, dcPassword, ManagedMachines.HostNotFound));
@@ -36,7 +35,7 @@ namespace HC.Web.Controllers
         }
 
         /// <summary>The host's Exchange servers with their roles; none when the logon fails.</summary>
-        public JsonResult GetExchangeServers(string serverIp, string exchangeServerType, string hostName, string userName, string userPassword)
+        public JsonResult GetExchangeServers(string hostName, string userName, string userPassword)
         {
             return Json(HostItems(hostName, userName, userPassword, "ExchangeServer").Select(s => new
             {
@@ -47,7 +46,7 @@ namespace HC.Web.Controllers
             }), JsonRequestBehavior.AllowGet);
         }
 
-        public JsonResult GetExchangePublicFolderServers(string serverIp, string exchangeServerType, string hostName, string userName, string userPassword)
+        public JsonResult GetExchangePublicFolderServers(string hostName, string userName, string userPassword)
         {
             return Json(HostItems(hostName, userName, userPassword, "ExchangeServer")
                 .Where(s => (bool?)s.Attribute("IsPublicFolder") ?? false)
@@ -56,8 +55,7 @@ namespace HC.Web.Controllers
         }
 
         /// <summary>The host's domain controllers as a checkbox table, those in enabledDomains checked.</summary>
-        public PartialViewResult GetExchangeDomainControllers(string serverIp, string exchangeServerType, string hostName, string userName, string userPassword,
-            string enabledDomains)
+        public PartialViewResult GetExchangeDomainControllers(string hostName, string userName, string userPassword, string enabledDomains)
         {
             ViewBag.EnabledDomains = (enabledDomains ?? "").Split(',');
             return PartialView(HostItems(hostName, userName, userPassword, "DomainController").Select(d => (string)d.Attribute("Name")).ToList());
