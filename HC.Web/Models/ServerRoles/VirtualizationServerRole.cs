@@ -55,18 +55,9 @@ namespace HC.Web.Models.ServerRoles
     /// <summary>
     /// The archive-folder picker of a virtualization server, with the host it browses.
     /// </summary>
-    public class ArchiveFolderDyanmicBrowseModel
+    public class ArchiveFolderDyanmicBrowseModel : HC.Web.Models.Shared.BrowseModel
     {
         public string ArchiveFolderPath { get; set; }
-        public string SelectedValue { get; set; }
-        public string Ip { get; set; }
-        public string ServerType { get; set; }
-        public string ServerId { get; set; }
-        public bool RemoteServer { get; set; }
-        public string IsVirtualization { get; set; }
-        public string AuthUser { get; set; }
-        public string AuthPass { get; set; }
-        public string Version { get; set; }
     }
 
     public class MySqlInstance
