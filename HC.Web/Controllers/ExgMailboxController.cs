@@ -39,11 +39,11 @@ namespace HC.Web.Controllers
             });
         }
 
-        /// <summary>The widget alone, as the dashboard reloads it.</summary>
+        /// <summary>The widget alone, as the dashboard reloads it; in the layout when a browser opens its URL.</summary>
         public ActionResult UpdatedMailboxContentFiltering(string mailboxId)
         {
             XElement mailbox = ExchangeItems.Find("Mailbox", mailboxId);
-            return mailbox == null ? (ActionResult)HttpNotFound() : PartialView(ContentFiltering(mailbox));
+            return mailbox == null ? (ActionResult)HttpNotFound() : View(ContentFiltering(mailbox));
         }
 
         /// <summary>
