@@ -25,6 +25,19 @@ namespace HC.Web.Controllers
             return MessageScript(success, message, closeDialog, hideMsg);
         }
 
+        /// <summary>
+        /// The answer of a connection check, by GET: isConnected as the string "true" or "false", and
+        /// the error code (the success code when the host took the logon).
+        /// </summary>
+        protected static JsonResult ConnectionStatus(string errorCode, string successCode = "")
+        {
+            return new JsonResult
+            {
+                Data = new { isConnected = errorCode == null ? "true" : "false", ErrorCode = errorCode ?? successCode },
+                JsonRequestBehavior = JsonRequestBehavior.AllowGet
+            };
+        }
+
         /// <summary>Script that shows why the posted form was refused: its validation errors.</summary>
         protected JavaScriptResult InvalidModelScript()
         {

@@ -13,7 +13,7 @@ namespace HC.Web.Controllers
         public JsonResult CheckSimpleDnsConnectivity(string apiUrl, string userId, string password)
         {
             string error = ManagedMachines.Connect(VirtualizationServerController.HostOf(apiUrl), userId, password);
-            return Json(new { isConnected = error == null ? "true" : "false", ErrorCode = error ?? "Connected" }, JsonRequestBehavior.AllowGet);
+            return ConnectionStatus(error, "Connected");
         }
     }
 }

@@ -69,16 +69,6 @@ namespace HC.Web.Controllers
             return PartialView(ServerModel.All().Where(s => s.ServerIp != selectedServerIp && s.Roles.Any(r => r.RoleType == "Exchange")).ToList());
         }
 
-        /// <summary>The answer of a connection check: isConnected as the string "true" or "false", and the error code.</summary>
-        internal static JsonResult ConnectionStatus(string errorCode)
-        {
-            return new JsonResult
-            {
-                Data = new { isConnected = errorCode == null ? "true" : "false", ErrorCode = errorCode ?? "" },
-                JsonRequestBehavior = JsonRequestBehavior.AllowGet
-            };
-        }
-
         /// <summary>Logs on to an item that has its own credentials (a domain controller, a share): null, or the error code.</summary>
         internal static string Logon(XElement item, string user, string password, string notFound)
         {

@@ -94,7 +94,7 @@ namespace HC.Web.Controllers
             string path = (serverSharedPath ?? "").Trim().TrimEnd('\\');
             var share = ManagedMachines.AllItems("SharedPath")
                 .FirstOrDefault(s => string.Equals((string)s.Attribute("Path"), path, StringComparison.OrdinalIgnoreCase));
-            return ExchangeServerController.ConnectionStatus(
+            return ConnectionStatus(
                 ExchangeServerController.Logon(share, userName, userPassword, "NetworkPathNotFound"));
         }
     }

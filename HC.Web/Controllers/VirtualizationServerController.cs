@@ -15,7 +15,7 @@ namespace HC.Web.Controllers
         public JsonResult CheckVirtualizationServerConnection(VirtualizationHostLogon logon)
         {
             string error = Connect(logon);
-            return Json(new { isConnected = error == null ? "true" : "false", ErrorCode = error }, JsonRequestBehavior.AllowGet);
+            return ConnectionStatus(error);
         }
 
         public JsonResult GetDataStores(VirtualizationHostLogon logon)
