@@ -72,8 +72,14 @@ namespace HC.Stubs
             {
                 return HostNotFound;
             }
-            return hosts.Any(h => string.Equals((string)h.Attribute("User"), user, StringComparison.OrdinalIgnoreCase)
-                && (string)h.Attribute("Password") == password) ? null : InvalidCredentials;
+            return hosts.Any(h => Accepts(h, user, password)) ? null : InvalidCredentials;
+        }
+
+        /// <summary>Whether a host entry, or an item with credentials of its own, takes this user and password.</summary>
+        public static bool Accepts(XElement entry, string user, string password)
+        {
+            return string.Equals((string)entry.Attribute("User"), user, StringComparison.OrdinalIgnoreCase)
+                && (string)entry.Attribute("Password") == password;
         }
 
         /// <summary>The host's items of one kind (child elements of that name, under any of its entries); none for an unknown host.</summary>

@@ -76,8 +76,7 @@ namespace HC.Web.Controllers
             {
                 return notFound;
             }
-            return string.Equals((string)item.Attribute("User"), user, StringComparison.OrdinalIgnoreCase)
-                && (string)item.Attribute("Password") == password ? null : ManagedMachines.InvalidCredentials;
+            return ManagedMachines.Accepts(item, user, password) ? null : ManagedMachines.InvalidCredentials;
         }
 
         private static XElement DomainControllerItem(string name)
