@@ -92,6 +92,11 @@
         }
     });
 
+    // Automated SSL: its Let's Encrypt fields show while it is enabled.
+    $(document).on('change', 'form#WebServer #AutomatedSslEnabled', function () {
+        $('form#WebServer #letsencryptsettings').toggleClass('hidden', !this.checked);
+    });
+
     $(document).on('click', 'form#WebServer #AddPhpVersionsLink', function () {
         phpBlock(this).find('.divAddPhpRecord').removeData('row').show().find('input:text').val('');
     });
