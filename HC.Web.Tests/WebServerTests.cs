@@ -25,6 +25,17 @@ namespace HC.Web.Tests
         }
 
         [Fact]
+        public async Task ServersStatisticsTypeOpensItsFormWhateverASaveSent()
+        {
+            await Site.Post("/ServerRoles/SaveWebSettings", ("serverId", "4"), ("roleId", "13"), ("Webspace", @"C:\sites"), ("StatServerType", "AwStats"));
+            var page = await Site.Get("/ServerRoles/WebServerRoleSettings?serverId=4&roleId=13", ajax: true);
+
+            Assert.Contains("<p class=\"form-control-static\">DeepMetrix</p>", page.Body);
+            Assert.Contains("id=\"DeepMetrix_ServerIp\"", page.Body);
+            Assert.DoesNotContain("AwStats.IsEnabled", page.Body);
+        }
+
+        [Fact]
         public async Task DialogOfAServerWithoutThatRoleIsNotFound()
         {
             Assert.Equal(HttpStatusCode.NotFound, (await Site.Get("/ServerRoles/WebServerRoleSettings?serverId=2&roleId=3", ajax: true)).Status);

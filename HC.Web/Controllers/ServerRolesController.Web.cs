@@ -27,11 +27,13 @@ namespace HC.Web.Controllers
                     model.ColdFusion = model.ColdFusion ?? new ColdFusionSetting();
                     model.DotNet = model.DotNet ?? new InstallSetting();
                 }
+                // Facts of the server: its statistics server opens that server's form, Softaculous its section.
+                model.StatServerType = role.StatServerType;
+                model.SoftaculousConfEnabled = role.SoftaculousConfEnabled;
                 if (!isNew)
                 {
                     return;
                 }
-                model.StatServerType = windows ? "AwStats" : "Webalizer";
                 model.SelectedFtpServerType = windows ? "msftp" : "proftpd";
                 model.Webspace = windows ? @"C:\inetpub\vhosts" : "/var/www/vhosts";
                 if (!windows)

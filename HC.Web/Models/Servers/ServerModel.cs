@@ -36,5 +36,13 @@ namespace HC.Web.Models.Servers
 
         [XmlAttribute]
         public string ServerType { get; set; }
+
+        /// <summary>A web role's statistics server (AwStats, DeepMetrix, SmarterStats, Webalizer or WebTrends), if it has one.</summary>
+        [XmlAttribute]
+        public string StatServerType { get; set; }
+
+        /// <summary>Whether Softaculous is set up on a web role's server.</summary>
+        [XmlAttribute]
+        public bool SoftaculousConfEnabled { get; set; }
     }
 }
