@@ -755,7 +755,7 @@ WriteLiteral(@"
         var code = e.keyCode || e.which;
         if (code == 13) {
             var isConnectDisabled = $(""form#VirtualizationServer #vir_connect"").is(':disabled');
-            var isSaverDisabled = $(""form#VirtualizationServer #SaveSettings"").is(':disabled');
+            var isSaverDisabled = $(""form#VirtualizationServer #btnSave"").is(':disabled');
             if (!isConnectDisabled) {
                 $(""form#VirtualizationServer #vir_connect"").trigger(""click"");
                 e.preventDefault();
@@ -769,7 +769,7 @@ WriteLiteral(@"
         }
     });
     $('form#VirtualizationServer .buttonStateChanger').on('input', function (e) {
-        $(""form#VirtualizationServer #SaveSettings"").attr('disabled', 'disabled');
+        $(""form#VirtualizationServer #btnSave"").attr('disabled', 'disabled');
         $(""form#VirtualizationServer #vir_connect"").removeAttr('disabled');
     });
     $('form#VirtualizationServer .failoverButtonStateChanger').on('input', function (e) {
@@ -859,7 +859,7 @@ WriteLiteral(@"',
             if (isConnected != null && isConnected != """" && isConnected == ""true"") {
                 Layout.HidePopupStatusMsg();
                 $('form#VirtualizationServer .connected_successfully').show();
-                $(""form#VirtualizationServer #SaveSettings"").removeAttr('disabled');
+                $(""form#VirtualizationServer #btnSave"").removeAttr('disabled');
                 $(""form#VirtualizationServer #vir_connect"").attr('disabled', 'disabled');
 
                 var dataStores = Common.MakeUrl(""VirtualizationServer/GetDataStores"");
