@@ -122,6 +122,17 @@ namespace HC.Web.Tests
         }
 
         [Fact]
+        public async Task NameServersShowTheAddressTheirNameResolvesTo()
+        {
+            await Site.Post("/ServerRoles/SaveDnsSettings", ("serverId", "1"), ("roleId", "5"), ("SelectedDnsServerType", "msdns"),
+                ("NameServer1", "ns1.hc.local"), ("NameServer2", "ns9.unknown.test"));
+            var page = await Site.Get("/ServerRoles/DnsServerRoleSettings?serverId=1&roleId=5", ajax: true);
+
+            Assert.Matches("\"ns1.hc.local\" />(<[^>]+>)*\\(127\\.0\\.0\\.1\\)<", page.Body);
+            Assert.Matches("\"ns9.unknown.test\" />(<[^>]+>)*\\(\\)<", page.Body);
+        }
+
+        [Fact]
         public async Task SimpleDnsApiConnectsOnlyWithItsCredentials()
         {
             const string check = "/Dns/CheckSimpleDnsConnectivity?serverId=1&selectedDnsType=simpledns8&apiUrl=http%3A%2F%2F127.0.5.1%3A8053%2F&userId=dnsadmin&password=";

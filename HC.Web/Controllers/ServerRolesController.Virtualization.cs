@@ -4,6 +4,7 @@ namespace HC.Web.Controllers
     using System.IO;
     using System.Linq;
     using System.Web.Mvc;
+    using HC.Stubs;
     using HC.Web.Common;
     using HC.Web.Models.ServerRoles;
     using HC.Web.Models.Servers;
@@ -75,6 +76,10 @@ namespace HC.Web.Controllers
                     new DnsRecord { Name = "ftp.[domain]", Type = "CNAME", Data = "[domain]" },
                     new DnsRecord { Name = "www.[domain]", Type = "CNAME", Data = "[domain]" }
                 };
+                model.Ns1LiveIp = NameServerIp(model.NameServer1);
+                model.Ns2LiveIp = NameServerIp(model.NameServer2);
+                model.Ns3LiveIp = NameServerIp(model.NameServer3);
+                model.Ns4LiveIp = NameServerIp(model.NameServer4);
                 if (isNew)
                 {
                     model.SelectedDnsServerType = role.ServerType;
@@ -93,6 +98,12 @@ namespace HC.Web.Controllers
         public ActionResult SaveDnsSettings(int? serverId, int? roleId, DnsServerRole model)
         {
             return SaveRoleSettings(serverId, roleId, "Dns", model);
+        }
+
+        /// <summary>The address that a name server's name resolves to among the managed hosts; null for a name none has.</summary>
+        private static string NameServerIp(string name)
+        {
+            return (string)ManagedMachines.Host(name)?.Attribute("Address");
         }
 
         [Dialog]
