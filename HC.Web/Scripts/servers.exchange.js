@@ -13,13 +13,15 @@
     $(document).on('change', '.bindingCheckbox[observe]', bindCheckbox);
 
     $.extend(Servers, {
-        // Shows the blocks whose class names the selected Exchange version and hides the other versions' blocks.
+        // Shows the blocks whose class names the selected Exchange version and hides the other versions' blocks;
+        // the backup-only blocks follow the "Act as backup server only" radio (this runs on open too).
         ShowHideExchangeServerElements: function () {
             var form = $('form#ExchangeServer'), type = form.find('#SelectedExchangeServerType').val();
             form.find('.exchange2010, .exchange2010ex, .exchange2007').hide();
             if (type) {
                 form.find('.' + type).show();
             }
+            Servers.ToggleUponBackupServerSelection();
         },
 
         // Another version needs a new connection check.
