@@ -17,6 +17,7 @@ namespace HC.Stubs
     {
         public const string HostNotFound = "HostNotFound";
         public const string InvalidCredentials = "InvalidCredentials";
+        public const string PathNotFound = "PathNotFound";
 
         private const string FileName = "ManagedMachines.xml";
         private static readonly object Sync = new object();
@@ -95,6 +96,41 @@ namespace HC.Stubs
             {
                 return Root.Elements("Host").SelectMany(h => h.Elements(kind)).ToList();
             }
+        }
+
+        /// <summary>The entry at this path among the roots and all under them (folders and files, data stores, organizational units), or null.</summary>
+        public static XElement Find(IEnumerable<XElement> roots, string path)
+        {
+            Func<string, string> bare = p => (p ?? "").Trim().TrimEnd('\\', '/');
+            return roots.SelectMany(r => r.DescendantsAndSelf())
+                .FirstOrDefault(e => string.Equals(bare(PathOf(e)), bare(path), StringComparison.OrdinalIgnoreCase));
+        }
+
+        /// <summary>
+        /// An entry's path in its machine's own form: a root folder's name is its path (C:\ or /), and the
+        /// folders under it join its separator; a data store's is [name], its folders' [name] a/b; an
+        /// organizational unit's is its distinguished name in its domain controller's domain.
+        /// </summary>
+        public static string PathOf(XElement entry)
+        {
+            string name = (string)entry.Attribute("Name");
+            XElement parent = entry.Parent;
+            if (entry.Name == "DataStore")
+            {
+                return "[" + name + "]";
+            }
+            if (entry.Name == "OrganizationalUnit")
+            {
+                return "OU=" + name + "," + (parent.Name == "OrganizationalUnit" ? PathOf(parent)
+                    : string.Join(",", ((string)parent.Attribute("Name")).Split('.').Skip(1).Select(part => "DC=" + part)));
+            }
+            if (parent.Name == "Host")
+            {
+                return name;
+            }
+            string path = PathOf(parent);
+            char separator = path.Contains("\\") ? '\\' : '/';
+            return parent.Name == "DataStore" ? path + " " + name : path.TrimEnd(separator) + separator + name;
         }
 
         /// <summary>Writes the items, as changed, to the working copy.</summary>
