@@ -79,7 +79,7 @@ namespace HC.Web.Controllers
             return ManagedMachines.Accepts(item, user, password) ? null : ManagedMachines.InvalidCredentials;
         }
 
-        private static XElement DomainControllerItem(string name)
+        internal static XElement DomainControllerItem(string name)
         {
             return ManagedMachines.AllItems("DomainController")
                 .FirstOrDefault(d => string.Equals((string)d.Attribute("Name"), (name ?? "").Trim(), StringComparison.OrdinalIgnoreCase));
