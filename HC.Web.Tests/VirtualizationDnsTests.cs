@@ -77,6 +77,7 @@ namespace HC.Web.Tests
             Assert.Equal("application/json", answer.ContentType);
             Assert.Contains("id=\\\"ArchiveFolderPath\\\"", answer.Body);
             Assert.Contains("value=\\\"[datastore1] archive\\\"", answer.Body);
+            Assert.Contains("data-authuser=\\\"root\\\"", answer.Body);
         }
 
         [Fact]
