@@ -51,6 +51,14 @@ var Common = {
     }
 };
 
+// A shown field of class mandatory is required: the forms' validation (which skips hidden fields) refuses it
+// empty, with its validation message. A select is empty when no option is chosen (the OS template's BIOS is "").
+$.validator.addClassRules('mandatory', {
+    required: function (element) {
+        return !$(element).is('select') || element.selectedIndex < 0;
+    }
+});
+
 $(function () {
     // A dialog's URL opened in the browser: the layout hosts it in its modal.
     // The AJAX request gets the view alone; .html() runs its inline scripts in global scope.
