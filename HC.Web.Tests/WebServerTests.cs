@@ -93,5 +93,16 @@ namespace HC.Web.Tests
             Assert.StartsWith("Layout.ShowStatusMsg(false, \"The field WebServerPort must be between 1 and 65535.\"", refused.Body);
             Assert.NotEqual("/refused", Site.InputValue(page.Body, "Webspace"));
         }
+
+        [Fact]
+        public async Task ColdFusionPasswordWithAnotherConfirmationIsRefused()
+        {
+            var refused = await Site.Post("/ServerRoles/SaveWebSettings", ("serverId", "1"), ("roleId", "3"), ("Webspace", @"D:\refused"),
+                ("ColdFusion.ColdfusionPassword", "pw"), ("ColdFusion.ConfirmColdfusionPassword", "other"));
+            var page = await Site.Get(Windows, ajax: true);
+
+            Assert.StartsWith("Layout.ShowStatusMsg(false, \"The passwords do not match.\"", refused.Body);
+            Assert.NotEqual(@"D:\refused", Site.InputValue(page.Body, "Webspace"));
+        }
     }
 }

@@ -76,7 +76,7 @@ namespace HC.Web.Models.ServerRoles
     {
         [DataType(DataType.Password)]
         public string ColdfusionPassword { get; set; }
-        [DataType(DataType.Password)]
+        [DataType(DataType.Password), System.ComponentModel.DataAnnotations.Compare("ColdfusionPassword", ErrorMessage = "The passwords do not match.")]
         public string ConfirmColdfusionPassword { get; set; }
     }
 
@@ -99,7 +99,7 @@ namespace HC.Web.Models.ServerRoles
         public string AdminName { get; set; }
         [DataType(DataType.Password)]
         public string AdminPassword { get; set; }
-        [DataType(DataType.Password)]
+        [DataType(DataType.Password), System.ComponentModel.DataAnnotations.Compare("AdminPassword", ErrorMessage = "The passwords do not match.")]
         public string ConfirmAdminPassword { get; set; }
     }
 
@@ -113,7 +113,7 @@ namespace HC.Web.Models.ServerRoles
         public string AdminName { get; set; }
         [DataType(DataType.Password)]
         public string AdminPassword { get; set; }
-        [DataType(DataType.Password)]
+        [DataType(DataType.Password), System.ComponentModel.DataAnnotations.Compare("AdminPassword", ErrorMessage = "The passwords do not match.")]
         public string ConfirmAdminPassword { get; set; }
     }
 
