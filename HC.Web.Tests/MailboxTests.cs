@@ -26,14 +26,14 @@ namespace HC.Web.Tests
             var saved = await Site.Post("/ExgMailbox/UpdatedMailboxContentFiltering", ("MailboxId", "103"), ("ContentFilteringConfig", "Custom"),
                 ("SCLDeleteEnabled", "true"), ("SCLDeleteThreshold", "8"), ("SCLRejectEnabled", "true"), ("SCLRejectThreshold", "6"),
                 ("SCLQuarantineEnabled", "true"), ("SCLQuarantineThreshold", "4"));
-            // The script disables options, which are then not posted: the saved threshold stays.
+            // Below a delete threshold of 1 the script leaves no reject option enabled, so none is posted: the saved threshold stays.
             await Site.Post("/ExgMailbox/UpdatedMailboxContentFiltering", ("MailboxId", "103"), ("ContentFilteringConfig", "Custom"),
-                ("SCLDeleteEnabled", "true"), ("SCLDeleteThreshold", "5"), ("SCLRejectEnabled", "true"), ("SCLQuarantineEnabled", "false"));
+                ("SCLDeleteEnabled", "true"), ("SCLDeleteThreshold", "1"), ("SCLRejectEnabled", "true"), ("SCLQuarantineEnabled", "false"));
             var widget = await Site.Get("/ExgMailbox/UpdatedMailboxContentFiltering?mailboxId=103", ajax: true);
 
             Assert.Contains("id=\"contentfilteringsettings\"", saved.Body);
             Assert.Matches("value=\"Custom\" checked", widget.Body);
-            Assert.Equal("5", Selected(widget.Body, "SCLDeleteThreshold"));
+            Assert.Equal("1", Selected(widget.Body, "SCLDeleteThreshold"));
             Assert.Equal("6", Selected(widget.Body, "SCLRejectThreshold"));
             Assert.Equal("false", Selected(widget.Body, "SCLQuarantineEnabled"));
         }

@@ -644,7 +644,11 @@ WriteLiteral(">\r\n    $.validator.unobtrusive.parse(\'#contentfilteringsettings
 "    $(this).prop(\'disabled\', false); // Enable the option\n                    }\n            " +
 "    });\n            } else {\n                rejectDropdown.find(\'option\').each(function" +
 " () {\n                    $(this).prop(\'disabled\', false);\n                });\n         " +
-"   }\n        }\n\n\n        // Bind change event to SCLDeleteThreshold to update SCLReject" +
+"   }\n" +
+"            if (rejectDropdown.find(\'option:selected\').prop(\'disabled\')) {\n" +
+"                rejectDropdown.val(rejectDropdown.find(\'option:enabled\').last().val());\n" +
+"            }\n" +
+"            updateQuarantineDropdown();\n        }\n\n\n        // Bind change event to SCLDeleteThreshold to update SCLReject" +
 "Threshold\n        $(\'#SCLDeleteThreshold\').change(function () {\n            updateRejectD" +
 "ropdown(); // Call the function when SCLDeleteThreshold value changes\n        });\n\n   " +
 "     // Bind change event to SCLDeleteThreshold to update SCLRejectThreshold\n        $(" +
@@ -674,7 +678,10 @@ WriteLiteral(">\r\n    $.validator.unobtrusive.parse(\'#contentfilteringsettings
 "                    });\r\n                }\n                else {\n                   " +
 " quarantineDropdown.find(\'option\').each(function () {\n                        $(this).pro" +
 "p(\'disabled\', false);\n                    });\r\n                }                \n           " +
-" }\n        }\n\n        $(\'#SCLRejectThreshold\').change(function () {\n            updateQua" +
+" }\n" +
+"            if (quarantineDropdown.find(\'option:selected\').prop(\'disabled\')) {\n" +
+"                quarantineDropdown.val(quarantineDropdown.find(\'option:enabled\').last().val());\n" +
+"            }\n        }\n\n        $(\'#SCLRejectThreshold\').change(function () {\n            updateQua" +
 "rantineDropdown();\n        });\n\n        $(\'#SCLQuarantineThreshold\').click(function () {" +
 "\n            updateQuarantineDropdown();\n        });\n\n        updateQuarantineDropdown();" +
 "\n\n    });\r\n\r\n</script>\r\n");

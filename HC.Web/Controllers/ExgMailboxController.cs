@@ -48,7 +48,7 @@ namespace HC.Web.Controllers
 
         /// <summary>
         /// Saves the posted settings on the mailbox and answers the widget. A setting that is not posted
-        /// (a threshold whose option the script disabled) keeps its saved value.
+        /// (a threshold with none of its options left enabled by the script) keeps its saved value.
         /// </summary>
         [HttpPost, ActionName("UpdatedMailboxContentFiltering")]
         public ActionResult SaveContentFiltering(string mailboxId)
