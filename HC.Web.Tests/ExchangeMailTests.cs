@@ -27,6 +27,7 @@ namespace HC.Web.Tests
             Assert.Equal("48", Site.InputValue(page.Body, "DeleteFileAfterHours"));
             Assert.Contains("<option selected=\"selected\" value=\"exchange2013\">", page.Body);
             Assert.Matches("checked=\"checked\"[^>]*value=\"Automatic\"", page.Body);
+            Assert.Matches("<input(?=[^>]*id=\"AutoDeleteAfterDownload\")[^>]*class=\"ADbuttonStateChanger\"", page.Body);
         }
 
         [Fact]

@@ -49,12 +49,13 @@ namespace HC.Web.Tests
             var saved = await Site.Post("/ServerRoles/SaveVirtualizationSettings", ("serverId", "2"), ("roleId", "9"),
                 ("SelectedVirtualizationServerType", "vmware"), ("VmWareVersion", "3"), ("ServerName", ""),
                 ("ServerApiUrl", "https://127.0.4.2/sdk"), ("AdministratorLogin", "root"), ("AdministratorPassword", "VMware#2024"),
-                ("DataStoreName", "datastore2"), ("ExternalNetworkName", "VM Network"), ("Capacity", "40"));
+                ("DataStoreName", "datastore2"), ("ExternalNetworkName", "VM Network"), ("Capacity", "40"), ("thirdPartyBandwidthTool", "true"));
             var page = await Site.Get("/ServerRoles/VirtualizationServerRoleSettings?serverId=2&roleId=9", ajax: true);
 
             Assert.Contains("Layout.ShowStatusMsg(true", saved.Body);
             Assert.Contains("<option selected=\"selected\" value=\"datastore2\">", page.Body);
             Assert.Equal("40", Site.InputValue(page.Body, "Capacity"));
+            Assert.Equal("True", Site.InputValue(page.Body, "thirdPartyBandwidthTool"));
         }
 
         [Fact]

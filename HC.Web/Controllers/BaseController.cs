@@ -26,7 +26,7 @@ namespace HC.Web.Controllers
         }
 
         /// <summary>
-        /// The answer of a connection check, by GET: isConnected as the string "true" or "false", and
+        /// The answer of a connection check: isConnected as the string "true" or "false", and
         /// the error code (the success code when the host took the logon).
         /// </summary>
         protected static JsonResult ConnectionStatus(string errorCode, string successCode = "")

@@ -28,7 +28,7 @@
             query.serverid = query.serverid || form.find('#serverId, #ServerId').val();
         }
         var box = field.closest('.input-group').next('.browse-list');
-        $.getJSON(Common.MakeUrl('Browse/List'), query, function (data) {
+        $.post(Common.MakeUrl('Browse/List'), query, function (data) {
             if (data.ErrorCode === 'PathNotFound' && path) {
                 return list(field, '');
             }

@@ -391,8 +391,8 @@ WriteLiteral(">\r\n                                <div");
 WriteLiteral(" class=\"checkbox\"");
 WriteLiteral(">\r\n                                    <label>\r\n");
 WriteLiteral("                                        ");
-               // Toggles the shared path block. Unchecking it re-enables Save, because the path
-               // check no longer applies.
+               // Toggles the shared path block. Unchecking it re-enables Save once both connection
+               // checks have passed, because the path check no longer applies.
                Write(Html.CheckBoxFor(model => model.IsSharedNetworkEnabled));
 WriteLiteral("\r\n");
 WriteLiteral("                                        ");
@@ -467,7 +467,7 @@ WriteLiteral(">\r\n                                    <div");
 WriteLiteral(" class=\"checkbox\"");
 WriteLiteral(">\r\n                                        <label>\r\n");
 WriteLiteral("                                            ");
-               Write(Html.CheckBoxFor(model => model.AutoDeleteAfterDownload, new { htmlAttributes = new { @class = "ADbuttonStateChanger" } }));
+               Write(Html.CheckBoxFor(model => model.AutoDeleteAfterDownload, new { @class = "ADbuttonStateChanger" }));
 WriteLiteral("\r\n                                        </label>\r\n                                    </div>\r\n                                </div>\r\n                            </div>\r\n                            <div");
 WriteLiteral(" class=\"form-group\"");
 WriteLiteral(">\r\n                                <div");
@@ -576,13 +576,15 @@ WriteLiteral("\r\n<script>\r\n\r\n    $.validator.unobtrusive.parse('form#Exchan
 "            $('#exg-shared-server-path').show();\r\n" +
 "        } else {\r\n" +
 "            $('#exg-shared-server-path').hide();\r\n" +
-"            $(\"form#ExchangeServer #SaveSettings\").removeAttr('disabled');\r\n" +
+"            if ($(\"form#ExchangeServer #adConnection\").val() == \"true\" && $(\"form#ExchangeServer #serverConnection\").val() == \"true\")\r\n" +
+"                $(\"form#ExchangeServer #SaveSettings\").removeAttr('disabled');\r\n" +
 "        }\r\n" +
 "    });\r\n" +
 "    $('form#ExchangeServer .buttonStateChanger').on('input', function (e) {\r\n" +
 "        $(\"form#ExchangeServer #SaveSettings\").attr('disabled', 'disabled');\r\n" +
 "        $(\"form#ExchangeServer #connect\").removeAttr('disabled');\r\n" +
 "        $(\"form#ExchangeServer #verify\").removeAttr('disabled');\r\n" +
+"        $(\"form#ExchangeServer #serverConnection\").val('false');\r\n" +
 "        $(\"form#ExchangeServer #adConnection\").val('false');\r\n" +
 "\r\n" +
 "    });\r\n" +
@@ -639,7 +641,7 @@ WriteLiteral("\r\n<script>\r\n\r\n    $.validator.unobtrusive.parse('form#Exchan
 // comma, so its length is the number of checked boxes plus one. With three boxes, "a,b,c," splits
 // into 4 parts, and polling every 50 ms finishes once count reaches 4. With no boxes checked, arr
 // has length 1, so the check finishes at once with isConnected empty and the error message is
-// shown. Only responses that arrive count, so a failed request keeps the poll from finishing.
+// shown. A failed request counts too, as a controller that is not connected.
 // After success the table is locked and Save depends on the shared path setting and both
 // connection flags.
 WriteLiteral("', exchangeServerType: exchangeServerType, hostName: hostName, userName: userName, userPassword: userPassword, domainController: domainController, dcAdminLogin: dcAdminLogin, dcPassword: dcPassword },\r\n" +
@@ -673,6 +675,11 @@ WriteLiteral("', exchangeServerType: exchangeServerType, hostName: hostName, use
 "                        row.find(\".status\").empty();\r\n" +
 "                        row.find(\".status\").html(disconnected);\r\n" +
 "                    }\r\n" +
+"                    count++\r\n" +
+"                },\r\n" +
+"                error: function () {\r\n" +
+"                    allDCConnected = false;\r\n" +
+"                    row.find(\".status\").removeClass(\"spinnerbg\");\r\n" +
 "                    count++\r\n" +
 "                },\r\n" +
 "            });\r\n" +
@@ -918,8 +925,8 @@ WriteLiteral("', exchangeServerType: exchangeServerType, hostName: hostName, use
                                                                        // server with no preselected primaries.
                                                                        Write(JsString(serverIP));
 
-// The network path check disables Save first. Only a positive "true" response re-enables it, so a
-// failed or pending check leaves Save disabled.
+// The network path check disables Save first. Only a positive "true" response re-enables it, and
+// only once both connection checks have passed, so a failed or pending check leaves Save disabled.
 WriteLiteral("\", 'primaryExchangeServersIpsList': \"\" }, function () { });\r\n" +
 "            }\r\n" +
 "            else {\r\n" +
@@ -1002,7 +1009,8 @@ WriteLiteral("\", 'primaryExchangeServersIpsList': \"\" }, function () { });\r\n
 "                Layout.HidePopupStatusMsg();\r\n" +
 "                $(\"form#ExchangeServer #networkverify\").removeClass(\"spinnerbg\");\r\n" +
 "                $('form#ExchangeServer .connected_successfully').show();\r\n" +
-"                $(\"form#ExchangeServer #SaveSettings\").removeAttr('disabled');\r\n" +
+"                if ($(\"form#ExchangeServer #adConnection\").val() == \"true\" && $(\"form#ExchangeServer #serverConnection\").val() == \"true\")\r\n" +
+"                    $(\"form#ExchangeServer #SaveSettings\").removeAttr('disabled');\r\n" +
 "\r\n" +
 "\r\n" +
 "                }\r\n" +

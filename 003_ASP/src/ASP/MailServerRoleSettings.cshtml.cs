@@ -720,7 +720,7 @@ WriteLiteral("                ");
 
            // The checkbox is checked only when SmtpAuthentication equals "TRUE", ignoring case.
            // Null, empty or any other text leaves it unchecked.
-           Write(SharedHelpers.RenderFormRowCheckBox(Html.T("mail-server", "SMTPAuthentication"), Html.CheckBox("SmtpAuthentication", !string.IsNullOrEmpty(Model.SmtpAuthentication) && Model.SmtpAuthentication.ToUpperInvariant() == "TRUE", new { @class = "bindingCheckbox", observe = "SMTPAuthentication" }), Html.ValidationMessageFor(model => model.VirtualDirPath)));
+           Write(SharedHelpers.RenderFormRowCheckBox(Html.T("mail-server", "SMTPAuthentication"), Html.CheckBox("SmtpAuthentication", !string.IsNullOrEmpty(Model.SmtpAuthentication) && Model.SmtpAuthentication.ToUpperInvariant() == "TRUE", new { @class = "bindingCheckbox", observe = "SMTPAuthentication" }), Html.ValidationMessageFor(model => model.SmtpAuthentication)));
 
 WriteLiteral("\r\n");
 

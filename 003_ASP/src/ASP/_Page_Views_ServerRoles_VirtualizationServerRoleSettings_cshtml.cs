@@ -62,7 +62,7 @@ WriteLiteral("\r\n\r\n");
                     Write(Html.Hidden("internalNetworkEnabled", Model.internalNetworkEnabled));
                     Write(Html.Hidden("ipHidden", selectedIp));
                     Write(Html.Hidden("serverTypeHidden", Model.internalNetworkEnabled));
-                    Write(Html.Hidden("thirdPartyBandwidthTool", Model.ThirdPartyBandwidthTool = false));
+                    Write(Html.Hidden("thirdPartyBandwidthTool", Model.ThirdPartyBandwidthTool));
                     HC.Web.Common.Localizer.T(Html, "virtualization-server", "SaveSettings");
 				
 WriteLiteral("    <h3");
@@ -842,7 +842,7 @@ WriteLiteral(@"
         var errorCode = """";
         var url = Common.MakeUrl(""VirtualizationServer/CheckVirtualizationServerConnection"");
 
-        $.getJSON(url, {
+        $.post(url, {
             serverIp: '");
 Write(selectedIp);
 
@@ -863,7 +863,7 @@ WriteLiteral(@"',
                 $(""form#VirtualizationServer #vir_connect"").attr('disabled', 'disabled');
 
                 var dataStores = Common.MakeUrl(""VirtualizationServer/GetDataStores"");
-                $.getJSON(dataStores, {
+                $.post(dataStores, {
                     serverIp: '");
 Write(selectedIp);
 
@@ -891,7 +891,7 @@ WriteLiteral(@""" == this.DisplayName) {
                 });
 
                 var virtualSwitchesUrl = Common.MakeUrl(""VirtualizationServer/GetVirtualizationNetworkSwitches"");
-                $.getJSON(virtualSwitchesUrl, {
+                $.post(virtualSwitchesUrl, {
                     serverIp: '");
 Write(selectedIp);
 
@@ -963,10 +963,10 @@ WriteLiteral(@""");
             $(""#thirdPartyBandwidthTool"").val(""false"");
         }
         if ($(""#BandwidthTools"").val() == ""thirdparty-metering"") {
-            $(""#dependent-on-HoststoolsEnabled"").show();
+            $("".dependent-on-HoststoolsEnabled"").show();
             $("".bankwidthMeterToolsOptions.help-block"").show();
         } else {
-            $(""#dependent-on-HoststoolsEnabled"").hide();
+            $("".dependent-on-HoststoolsEnabled"").hide();
             $("".bankwidthMeterToolsOptions.help-block"").hide();
             // $(""#dependent-on-HCMeterEnabled"").show();
         }
@@ -976,16 +976,13 @@ WriteLiteral(@""");
     });
 
     function changeVersions() {
-        if ('");
-Write(Html.Raw(System.Web.HttpUtility.JavaScriptStringEncode(Model.SelectedVirtualizationServerType)));
-
-WriteLiteral(@"' === 'vmware') {
-            $('.vmware .allPossibleInstances').show();
-            $('.hyperv .allPossibleInstances').hide();
+        if ($('form#VirtualizationServer #SelectedVirtualizationServerType').val() === 'vmware') {
+            $('.vmware.allPossibleInstances').show();
+            $('.hyperv.allPossibleInstances').hide();
 
         } else {
-            $('.vmware .allPossibleInstances').hide();
-            $('.hyperv .allPossibleInstances').show();
+            $('.vmware.allPossibleInstances').hide();
+            $('.hyperv.allPossibleInstances').show();
         }
     }
     $(""#BandwidthTools"").change(function () {
@@ -1034,7 +1031,7 @@ WriteLiteral(@"' === 'vmware') {
         var userPassword = $('form#VirtualizationServer #AdministratorPassword').val();
         var virtualizationBrowseUrl = Common.MakeUrl(""ServerRoles/VirtualizationBrowsePartialView"");
         var isRemote = vmServerType != ""vmware"";
-        $.getJSON(virtualizationBrowseUrl, {
+        $.post(virtualizationBrowseUrl, {
             ip: isRemote ? '");
 Write(selectedIp);
 
