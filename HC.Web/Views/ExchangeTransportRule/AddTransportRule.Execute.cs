@@ -17,13 +17,13 @@ namespace ASP
     {
         public override void Execute()
         {
-            r = r ?? (c => !c.IsException && c.ConditionType == "From");
-            s = s ?? (c => !c.IsException && c.ConditionType == "SentTo");
-            t = t ?? (c => !c.IsException && c.ConditionType == "SubjectContains");
-            u = u ?? (a => a.ActionType == "RedirectTo");
-            v = v ?? (a => a.ActionType == "PrependSubject");
-            w = w ?? (a => a.ActionType == "DeleteMessage");
-            x = x ?? (c => c.IsException && c.ConditionType == "From");
+            isFromCondition = isFromCondition ?? (c => !c.IsException && c.ConditionType == "From");
+            isSentToCondition = isSentToCondition ?? (c => !c.IsException && c.ConditionType == "SentTo");
+            isSubjectCondition = isSubjectCondition ?? (c => !c.IsException && c.ConditionType == "SubjectContains");
+            isRedirectAction = isRedirectAction ?? (a => a.ActionType == "RedirectTo");
+            isPrependSubjectAction = isPrependSubjectAction ?? (a => a.ActionType == "PrependSubject");
+            isDeleteAction = isDeleteAction ?? (a => a.ActionType == "DeleteMessage");
+            isFromException = isFromException ?? (c => c.IsException && c.ConditionType == "From");
 
             var conditions = Model.Conditions ?? new List<ExchangeTransRuleConditionsModel>();
             var actions = Model.Actions ?? new List<ExchangeTransRuleActionsModel>();
@@ -38,23 +38,23 @@ namespace ASP
                 WriteLiteral("<h3 class=\"section-heading\">");
                 Write(Localizer.T(Html, "transport-rule", "Conditions"));
                 WriteLiteral("</h3>\r\n");
-                WriteCondition(0, "From", conditions.FirstOrDefault(r), false);
-                WriteCondition(1, "SentTo", conditions.FirstOrDefault(s), false);
-                WriteCondition(2, "SubjectContains", conditions.FirstOrDefault(t), false);
+                WriteCondition(0, "From", conditions.FirstOrDefault(isFromCondition), false);
+                WriteCondition(1, "SentTo", conditions.FirstOrDefault(isSentToCondition), false);
+                WriteCondition(2, "SubjectContains", conditions.FirstOrDefault(isSubjectCondition), false);
 
                 WriteLiteral("<h3 class=\"section-heading\">");
                 Write(Localizer.T(Html, "transport-rule", "Actions"));
                 WriteLiteral("</h3>\r\n");
-                WriteAction(0, "RedirectTo", actions.FirstOrDefault(u));
-                WriteAction(1, "PrependSubject", actions.FirstOrDefault(v));
+                WriteAction(0, "RedirectTo", actions.FirstOrDefault(isRedirectAction));
+                WriteAction(1, "PrependSubject", actions.FirstOrDefault(isPrependSubjectAction));
                 Write(SharedHelpers.RenderFormRowCheckBox(Localizer.T(Html, "transport-rule", "DeleteMessage"),
-                    Html.CheckBox("Actions[2].Value", actions.Any(w))));
+                    Html.CheckBox("Actions[2].Value", actions.Any(isDeleteAction))));
                 Write(Html.Hidden("Actions[2].ActionType", "DeleteMessage"));
 
                 WriteLiteral("<h3 class=\"section-heading\">");
                 Write(Localizer.T(Html, "transport-rule", "Exceptions"));
                 WriteLiteral("</h3>\r\n");
-                WriteCondition(3, "From", conditions.FirstOrDefault(x), true);
+                WriteCondition(3, "From", conditions.FirstOrDefault(isFromException), true);
 
                 WriteLiteral("<div class=\"hr-line-dashed\"></div>\r\n<div class=\"form-group\"><div class=\"col-sm-12\">"
                     + "<button type=\"submit\" class=\"btn btn-primary pull-right\"><i class=\"fa fa-floppy-o\"></i>&nbsp;&nbsp;");

@@ -19,13 +19,13 @@ namespace ASP
     [System.Web.WebPages.PageVirtualPathAttribute("~/Views/ExchangeTransportRule/AddTransportRule.cshtml")]
     public partial class _Page_Views_ExchangeTransportRule_AddTransportRule_cshtml : System.Web.Mvc.WebViewPage<HC.Web.Models.Exchange.ExchangeTransportRuleModel>
     {
-        private static System.Func<HC.Web.Models.Exchange.ExchangeTransRuleConditionsModel, bool> r;
-        private static System.Func<HC.Web.Models.Exchange.ExchangeTransRuleConditionsModel, bool> s;
-        private static System.Func<HC.Web.Models.Exchange.ExchangeTransRuleConditionsModel, bool> t;
-        private static System.Func<HC.Web.Models.Exchange.ExchangeTransRuleActionsModel, bool> u;
-        private static System.Func<HC.Web.Models.Exchange.ExchangeTransRuleActionsModel, bool> v;
-        private static System.Func<HC.Web.Models.Exchange.ExchangeTransRuleActionsModel, bool> w;
-        private static System.Func<HC.Web.Models.Exchange.ExchangeTransRuleConditionsModel, bool> x;
+        private static System.Func<HC.Web.Models.Exchange.ExchangeTransRuleConditionsModel, bool> isFromCondition;
+        private static System.Func<HC.Web.Models.Exchange.ExchangeTransRuleConditionsModel, bool> isSentToCondition;
+        private static System.Func<HC.Web.Models.Exchange.ExchangeTransRuleConditionsModel, bool> isSubjectCondition;
+        private static System.Func<HC.Web.Models.Exchange.ExchangeTransRuleActionsModel, bool> isRedirectAction;
+        private static System.Func<HC.Web.Models.Exchange.ExchangeTransRuleActionsModel, bool> isPrependSubjectAction;
+        private static System.Func<HC.Web.Models.Exchange.ExchangeTransRuleActionsModel, bool> isDeleteAction;
+        private static System.Func<HC.Web.Models.Exchange.ExchangeTransRuleConditionsModel, bool> isFromException;
         public _Page_Views_ExchangeTransportRule_AddTransportRule_cshtml()
         {
         }
