@@ -21,8 +21,8 @@ namespace ASP
     
     /// <summary>
     /// This view renders the content-filtering form for one mailbox from
-    /// ExgMailboxContentFilteringModel. Everything it outputs sits inside the element that the
-    /// form's own POST replaces.
+    /// ExgMailboxContentFilteringModel. The form's own POST answers with this view, which replaces
+    /// the form (contentfilteringsettings); the script follows it.
     /// </summary>
     public class _Page_Views_ExgMailbox_UpdatedMailboxContentFiltering_cshtml : System.Web.Mvc.WebViewPage<ExgMailboxContentFilteringModel>
     {
@@ -48,14 +48,14 @@ namespace ASP
     // These values are compared in the script as the exact lowercase strings 'true' and 'false'.
     // Changing their case or text breaks the show and hide logic and the threshold limits, while
     // model binding into the boolean Enabled properties would still succeed.
-    var scl = new List<SelectListItem>
+    var enabledChoices = new List<SelectListItem>
     {
         new SelectListItem { Value = "true", Text = "Enabled" },
         new SelectListItem { Value = "false", Text = "Disabled" }
     };
     // The threshold choices are 1 to 9. The script reads them with parseInt and compares them
     // numerically, so each Value must stay a plain integer string.
-    var pl = new List<SelectListItem>
+    var thresholdChoices = new List<SelectListItem>
     {
         new SelectListItem { Value = "1", Text = "1" },
         new SelectListItem { Value = "2", Text = "2" },
@@ -316,7 +316,7 @@ WriteLiteral("                    ");
             #line 88 "..\..\ApplicationSources\Views\ExgMailbox\UpdatedMailboxContentFiltering.cshtml"
                // DropDownListFor produces the id SCLDeleteEnabled, which the script binds to.
                // Renaming the model property changes the id and silently detaches the handler.
-               Write(Html.DropDownListFor(model => model.SCLDeleteEnabled, scl, new { @class = "form-control control-small" }));
+               Write(Html.DropDownListFor(model => model.SCLDeleteEnabled, enabledChoices, new { @class = "form-control control-small" }));
 
             
             #line default
@@ -367,7 +367,7 @@ WriteLiteral("                    ");
             #line 92 "..\..\ApplicationSources\Views\ExgMailbox\UpdatedMailboxContentFiltering.cshtml"
                // This picker gets the id SCLDeleteThreshold. The script reads its value as the
                // upper limit for the reject choices.
-               Write(Html.DropDownListFor(model => model.SCLDeleteThreshold, pl, new { @class = "form-control control-verysmall" }));
+               Write(Html.DropDownListFor(model => model.SCLDeleteThreshold, thresholdChoices, new { @class = "form-control control-verysmall" }));
 
             
             #line default
@@ -403,7 +403,7 @@ WriteLiteral("                    ");
 
             
             #line 99 "..\..\ApplicationSources\Views\ExgMailbox\UpdatedMailboxContentFiltering.cshtml"
-               Write(Html.DropDownListFor(model => model.SCLRejectEnabled, scl, new { @class = "form-control control-small" }));
+               Write(Html.DropDownListFor(model => model.SCLRejectEnabled, enabledChoices, new { @class = "form-control control-small" }));
 
             
             #line default
@@ -453,7 +453,7 @@ WriteLiteral("                    ");
             #line 103 "..\..\ApplicationSources\Views\ExgMailbox\UpdatedMailboxContentFiltering.cshtml"
                // The id SCLRejectThreshold is both limited by the delete threshold and used as the
                // limit for the quarantine choices.
-               Write(Html.DropDownListFor(model => model.SCLRejectThreshold, pl, new { @class = "form-control control-verysmall" }));
+               Write(Html.DropDownListFor(model => model.SCLRejectThreshold, thresholdChoices, new { @class = "form-control control-verysmall" }));
 
             
             #line default
@@ -485,7 +485,7 @@ WriteLiteral("                    ");
 
             
             #line 109 "..\..\ApplicationSources\Views\ExgMailbox\UpdatedMailboxContentFiltering.cshtml"
-               Write(Html.DropDownListFor(model => model.SCLQuarantineEnabled, scl, new { @class = "form-control control-small" }));
+               Write(Html.DropDownListFor(model => model.SCLQuarantineEnabled, enabledChoices, new { @class = "form-control control-small" }));
 
             
             #line default
@@ -535,7 +535,7 @@ WriteLiteral("                    ");
             #line 113 "..\..\ApplicationSources\Views\ExgMailbox\UpdatedMailboxContentFiltering.cshtml"
                // The id SCLQuarantineThreshold gets its options disabled according to the reject
                // threshold, or according to the delete threshold when reject is off.
-               Write(Html.DropDownListFor(model => model.SCLQuarantineThreshold, pl, new { @class = "form-control control-verysmall" }));
+               Write(Html.DropDownListFor(model => model.SCLQuarantineThreshold, thresholdChoices, new { @class = "form-control control-verysmall" }));
 
             
             #line default
@@ -616,7 +616,7 @@ WriteLiteral(">\r\n    $.validator.unobtrusive.parse(\'#contentfilteringsettings
 "\').prop(\'checked\', false);\n        }\n\n        // Event listeners for radio buttons\n    " +
 "    $(\'input[name=\"ContentFilteringConfig\"]\').on(\'change\', function () {\n            uncheckAllRadios()" +
 ";\n            $(this).prop(\'checked\', true);\n        });\r\n                \r\n       " +
-" // Handle change for AntispamBypassEnabled to toggle content visibility\n        $(\'#" +
+" // Handle change of the ContentFilteringConfig radios to toggle content visibility\n        $(\'#" +
 "DisableAntispam, #CustomAntispam, #ServerDefault\').change(function () {\n            if " +
 "($(\'#CustomAntispam\').prop(\'checked\')) {\n                $(\'#contentfilteringcontaine" +
 "r\').show();\n            }\n            else {\n                $(\'#contentfilteringcontain" +
@@ -630,14 +630,14 @@ WriteLiteral(">\r\n    $.validator.unobtrusive.parse(\'#contentfilteringsettings
 "down();\n        });\r\n\r\n        $(\'#SCLQuarantineEnabled\').on(\'change\', function () {\n  " +
 "          $(\'.sclquarantinethreshold\').toggle($(this).val() === \'true\');\n            upda" +
 "teQuarantineDropdown();\n        });\n\n        function updateRejectDropdown() {\n           " +
-" const curvalue = $(\'#SCLDeleteEnabled\').val();\n            var rejectDropdown = $(\'#SC" +
-"LRejectThreshold\'); // SCLRejectEnabled dropdown\n            // Only update if SCLRejectE" +
-"nabled is true\n            if (curvalue === \'true\') {\n                \n            " +
+" const deleteEnabled = $(\'#SCLDeleteEnabled\').val();\n            var rejectDropdown = $(\'#SC" +
+"LRejectThreshold\'); // SCLRejectThreshold dropdown\n            // Only update if SCLDeleteE" +
+"nabled is true\n            if (deleteEnabled === \'true\') {\n                \n            " +
 "    var deleteValue = parseInt($(\'#SCLDeleteThreshold\').val()); // Get the selected valu" +
-"e from SCLDeleteEnabled dropdown\n\n                // Enable all options first\n            " +
+"e from SCLDeleteThreshold dropdown\n\n                // Enable all options first\n            " +
 "    rejectDropdown.find(\'option\').each(function () {\n                    $(this).prop(\'dis" +
 "abled\', false);\n                });\n\n                // Disable options greater than or " +
-"equal to the selected SCLDeleteEnabled value\n                rejectDropdown.find(\'option" +
+"equal to the selected SCLDeleteThreshold value\n                rejectDropdown.find(\'option" +
 "\').each(function () {\n                    var rejectValue = parseInt($(this).val());\n    " +
 "                if (rejectValue >= deleteValue) {\n                        $(this).prop(\'d" +
 "isabled\', true); // Disable this option\n                    } else {\n                    " +
@@ -651,18 +651,18 @@ WriteLiteral(">\r\n    $.validator.unobtrusive.parse(\'#contentfilteringsettings
 "            updateQuarantineDropdown();\n        }\n\n\n        // Bind change event to SCLDeleteThreshold to update SCLReject" +
 "Threshold\n        $(\'#SCLDeleteThreshold\').change(function () {\n            updateRejectD" +
 "ropdown(); // Call the function when SCLDeleteThreshold value changes\n        });\n\n   " +
-"     // Bind change event to SCLDeleteThreshold to update SCLRejectThreshold\n        $(" +
+"     // Bind click event to SCLRejectThreshold to update its options\n        $(" +
 "\'#SCLRejectThreshold\').click(function () {\n            updateRejectDropdown(); // Call th" +
-"e function when SCLDeleteThreshold value changes\n        });\n\n\n        updateRejectD" +
+"e function when SCLRejectThreshold is clicked\n        });\n\n\n        updateRejectD" +
 "ropdown();\n\n        function updateQuarantineDropdown() {            \n            const" +
 " rejectEnabled = $(\'#SCLRejectEnabled\').val();\n            var quarantineDropdown = $(" +
 "\'#SCLQuarantineThreshold\');\n\n            if (rejectEnabled === \'true\') {\n\n              " +
-"  var deleteValue = parseInt($(\'#SCLRejectThreshold\').val());\n\n                // En" +
+"  var rejectValue = parseInt($(\'#SCLRejectThreshold\').val());\n\n                // En" +
 "able all options first\n                quarantineDropdown.find(\'option\').each(function () {" +
 "\n                    $(this).prop(\'disabled\', false);\n                });\n\n             " +
-"   // Disable options greater than or equal to the selected SCLDeleteEnabled value\n     " +
+"   // Disable options greater than or equal to the selected SCLRejectThreshold value\n     " +
 "           quarantineDropdown.find(\'option\').each(function () {\n                    var " +
-"rejectValue = parseInt($(this).val());\n                    if (rejectValue >= deleteValu" +
+"quarantineValue = parseInt($(this).val());\n                    if (quarantineValue >= rejectValu" +
 "e) {\n                        $(this).prop(\'disabled\', true);\n                    } else " +
 "{\n                        $(this).prop(\'disabled\', false);\n                    }\n       " +
 "         });\n            }\n            else\n            {\n                const deleteEnab" +
@@ -670,9 +670,9 @@ WriteLiteral(">\r\n    $.validator.unobtrusive.parse(\'#contentfilteringsettings
 "               quarantineDropdown.find(\'option\').each(function () {\n                    " +
 "    $(this).prop(\'disabled\', false);\n                    });\n\n                    var d" +
 "eleteValue = parseInt($(\'#SCLDeleteThreshold\').val());\n\n                    // Disable o" +
-"ptions greater than or equal to the selected SCLDeleteEnabled value\n                   " +
-" quarantineDropdown.find(\'option\').each(function () {\n                        var rejectV" +
-"alue = parseInt($(this).val());\n                        if (rejectValue >= deleteValue) {" +
+"ptions greater than or equal to the selected SCLDeleteThreshold value\n                   " +
+" quarantineDropdown.find(\'option\').each(function () {\n                        var quarantineV" +
+"alue = parseInt($(this).val());\n                        if (quarantineValue >= deleteValue) {" +
 "\n                            $(this).prop(\'disabled\', true);\n                        } el" +
 "se {\n                            $(this).prop(\'disabled\', false);\n                        }\n" +
 "                    });\r\n                }\n                else {\n                   " +
