@@ -55,7 +55,7 @@ namespace ASP
             
             #line 4 "..\..\Areas\AzureTenants\Views\OsTemplates\AddOsTemplate.cshtml"
             // Any OsTemplateId above zero gets the update title. Zero and negative ids both get
-            // the add title, so a template can never be stored with id 0.
+            // the add title.
             Model.Title = Model.OsTemplateId > 0 ? Localizer.T(Html,"add-ostemplate","Quick-Link1-UpdateOsTemplate") : Localizer.T(Html,"add-ostemplate","Quick-Link1-OsTemplate");
 
             
@@ -88,8 +88,6 @@ namespace ASP
                 OnComplete = "Layout.Loading(false);"
             };
 
-            bool isDynamicMemoryEnabled = Model.IsDynamicMemoryEnabled;
-
             // True only when ProviderName equals "hyperv" in any letter case. A null or different
             // provider name gives a non-zero comparison, so the flag is false. The flag is passed
             // to the disk-path Browse editor as RemoteServer.
@@ -98,7 +96,7 @@ namespace ASP
             // These items supply the GenerationType drop-down, values "1" and "2". SetValues
             // writes "1" into that field whenever its row is hidden, so "1" must stay one of the
             // values here.
-            var availableAdditionalInstallFeatureTypes = new List<SelectListItem>
+            var generationTypes = new List<SelectListItem>
             {
                 new SelectListItem
                 {
@@ -115,14 +113,14 @@ namespace ASP
             // BIOS is given an empty value so that SetValues, which clears FirmwareType to "" when
             // its row is hidden, lands on the BIOS option. Renaming this value would leave the
             // hidden case with no matching option.
-            var selectListItems = new List<SelectListItem>
+            var firmwareTypes = new List<SelectListItem>
             {
                 new SelectListItem { Text = "BIOS", Value = "" },
                 new SelectListItem { Text = "EFI", Value = "efi" }
             };
 
-            // "Simple" matches a radio value, but "Advanced" does not. Choosing Advanced only
-            // shows the VmAd and VmExg radios. The posted AdditionalInstallFeature always comes
+            // "Simple" matches a radio value, but "Advanced" does not. Choosing Advanced shows
+            // the VmAd and VmExg radios and checks one of them. The posted AdditionalInstallFeature always comes
             // from the radios, never from this list.
             var provType = new List<SelectListItem>
             {
@@ -147,7 +145,7 @@ WriteLiteral(">\r\n");
             #line hidden
             
             #line 72 "..\..\Areas\AzureTenants\Views\OsTemplates\AddOsTemplate.cshtml"
-     // The id "AddOsTemplate" is what every selector in the script at the end is scoped to, so
+     // The id "AddOsTemplate" is what most selectors in the script at the end are scoped to, so
      // changing it breaks validation re-parsing, SetValues and the Azure serializer.
      using (Ajax.BeginForm("AddOsTemplate", "OsTemplates", ajaxOptions, new {@class = "form-horizontal", @id = "AddOsTemplate", name = "AddOsTemplate"}))
     {
@@ -469,7 +467,7 @@ WriteLiteral("        ");
             #line 132 "..\..\Areas\AzureTenants\Views\OsTemplates\AddOsTemplate.cshtml"
 // The row starts hidden. If it is still hidden at submit, SetValues resets the value to "" (BIOS)
 // whatever was picked.
-Write(SharedHelpers.RenderFormRow(Localizer.T(Html,"add-ostemplate","FirmwareType"), Html.DropDownListFor(x => x.FirmwareType, selectListItems, new { @class = "form-control mandatory" }), Html.ValidationMessageFor(x => x.FirmwareType), true, hideClassName:"hidden"));
+Write(SharedHelpers.RenderFormRow(Localizer.T(Html,"add-ostemplate","FirmwareType"), Html.DropDownListFor(x => x.FirmwareType, firmwareTypes, new { @class = "form-control mandatory" }), Html.ValidationMessageFor(x => x.FirmwareType), true, hideClassName:"hidden"));
 
             
             #line default
@@ -481,7 +479,7 @@ WriteLiteral("        ");
             
             #line 133 "..\..\Areas\AzureTenants\Views\OsTemplates\AddOsTemplate.cshtml"
    // The row starts hidden. If it is still hidden at submit, SetValues forces the value to "1".
-   Write(SharedHelpers.RenderFormRow(Localizer.T(Html,"add-ostemplate","GenerationType"), Html.DropDownListFor(x => x.GenerationType, availableAdditionalInstallFeatureTypes, new { @class = "form-control mandatory control-verysmall" }), null, true, hideClassName:"hidden"));
+   Write(SharedHelpers.RenderFormRow(Localizer.T(Html,"add-ostemplate","GenerationType"), Html.DropDownListFor(x => x.GenerationType, generationTypes, new { @class = "form-control mandatory control-verysmall" }), null, true, hideClassName:"hidden"));
 
             
             #line default
@@ -1005,7 +1003,7 @@ WriteLiteral(", ");
 // The form arrives by AJAX, so cached validator data is removed before re-parsing. Without that
 // step, unobtrusive parse keeps the old validator and skips the new fields. In SaveIaasSettings
 // the 'text json' converter set to true makes jQuery return the raw response text instead of
-// parsing JSON, so the returned HTML can be swapped into AddOsTemplatetab. SetValues normalizes
+// parsing JSON, so the returned HTML can be put in place of AddOsTemplatetab. SetValues normalizes
 // hidden fields before either save path runs. Its order matters: role, generation, firmware,
 // password, repository and provider are written before SaveIaasSettings reads them, and the VLAN
 // ids are zeroed whenever their block is hidden or their box is unchecked.
@@ -1021,7 +1019,7 @@ WriteLiteral(");\r\n\r\n            var form = $(\"#AddOsTemplate\");\r\n       
 "     var serverRoleId = $(\'#AddOsTemplate select#ServerId option:selected\').attr(" +
 "\'ServerRoleId\');\r\n                    var osTemplateId = $(\'#AddOsTemplate #OsTemplat" +
 "eId\').val();\r\n                    var data = new Array();\r\n                    va" +
-"r configData = {};\r\n                    var serializedStr = $(\"#azureConfiguration\"" +
+"r configData = {};\r\n                    $(\"#azureConfiguration\"" +
 ").find(\'input[id], select[id], textarea[id]\').each(function () {\r\n                        " +
 "data.push({ SystemName: $(this).attr(\"id\"), Value: $(this).val() });\r\n         " +
 "           });\r\n\r\n                    configData[\"IaasOSTempConfig.Data\"] = data;\r\n " +
@@ -1116,9 +1114,9 @@ WriteLiteral(";\r\n                    }\r\n\r\n                    var action =
 ") {\r\n                        data.push({ SystemName: arrayfields[i], Value: $(\"#\" " +
 "+ arrayfields[i], \"\").val() });\r\n                    }\r\n                    config" +
 "Data[\"Data\"] = data;\r\n                    $.post(url, configData, function(data) {" +
-"\r\n                        var $next = $(sender).closest(\".form-group\");\r\n          " +
-"              $next.nextAll().remove();\r\n                        $(data).insertAfte" +
-"r($next);\r\n\r\n                        $(sender).removeClass(\"spinnerbg\");\r\n            " +
+"\r\n                        var $group = $(sender).closest(\".form-group\");\r\n          " +
+"              $group.nextAll().remove();\r\n                        $(data).insertAfte" +
+"r($group);\r\n\r\n                        $(sender).removeClass(\"spinnerbg\");\r\n            " +
 "        });\r\n                } catch (e) {\r\n                    $(sender).removeCla" +
 "ss(\"spinnerbg\");\r\n                }\r\n            }\r\n\r\n            function ShowHideD" +
 "ynamicMemory() {\r\n                if ($(\'select#ServerId option:selected\', \'#AddOs" +
