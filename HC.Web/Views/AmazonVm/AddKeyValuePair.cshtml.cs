@@ -10,7 +10,7 @@ namespace ASP {
     using System.Web.UI;
     using System.Web.WebPages;
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Razor", "2.0.0.0")]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("RazorGenerator", "2.0.0.0")]
     [System.Web.WebPages.PageVirtualPathAttribute("~/Views/AmazonVm/AddKeyValuePair.cshtml")]
     public class _Page_Views_AmazonVm_AddKeyValuePair_cshtml : System.Web.Mvc.WebViewPage<object> {
         
