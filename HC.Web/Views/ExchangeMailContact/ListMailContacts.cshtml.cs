@@ -31,26 +31,26 @@ namespace ASP
             // "false" (case-insensitive) throws FormatException, so the query string must carry
             // only those.
             bool refreshRow = System.Convert.ToBoolean(Request.QueryString["refreshRow"]);
-            string ViewName = "";
+            string viewName = "";
             if(refreshRow)
             {
                 // A single-row refresh renders only the first contact; the model is expected to
                 // hold just the refreshed row, and an empty list leaves OneRow null.
                 ViewBag.OneRow = Model.ContactsList.FirstOrDefault();
-                ViewName = "GridColumns";
+                viewName = "GridColumns";
             }
             else
             {
                 // Pages after the first render rows only, so they can be appended to the grid
                 // already on screen; page one or below renders the full grid with headers.
-                ViewName = Model.CurrentPage > 1 ? "GridRows" : "Grid";
+                viewName = Model.CurrentPage > 1 ? "GridRows" : "Grid";
             }
             
 WriteLiteral("\r\n\r\n\r\n");
 
-            // The primary column's DataCols carries IsDisabled and OrganizationMSOLId, which the
-            // enable/disable button's ShowIf and DisplayText expressions read from each row's Obj.
-            Write(Html.Partial(ViewName, new HC.Web.Models.Shared.GridModel
+            // The primary column's DataCols (IsDisabled, OrganizationMSOLId) become hidden inputs in
+            // each row, which the contact buttons' script reads; ShowIf and DisplayText read the row as Obj.
+            Write(Html.Partial(viewName, new HC.Web.Models.Shared.GridModel
             {
                 Columns = new List<HC.Web.Models.Shared.GridColumns>
                         {    

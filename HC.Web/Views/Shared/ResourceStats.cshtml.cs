@@ -62,10 +62,6 @@ WriteLiteral("    <div>\r\n");
             
             #line 8 "..\..\Views\Shared\ResourceStats.cshtml"
                  
-                if (Model.CompositeResourceStats != null)
-                {
-                    var count = Model.CompositeResourceStats.Count;
-                }
 
             
             #line default
