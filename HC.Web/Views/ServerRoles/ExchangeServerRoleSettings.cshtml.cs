@@ -9,7 +9,7 @@ namespace ASP
     #pragma warning disable 1591
 
     /// <summary>
-    /// Razor view for the mail server role settings dialog. Markup and script are emitted in one
+    /// Razor view for the Exchange server role settings dialog. Markup and script are emitted in one
     /// pass. Every value embedded in the script is escaped through JsString.
     /// </summary>
     public class _Page_Views_ServerRoles_ExchangeServerRoleSettings_cshtml : System.Web.Mvc.WebViewPage<HC.Web.Models.ServerRoles.ExchangeServerRole>
@@ -57,8 +57,6 @@ namespace ASP
                  		OnComplete   = "Layout.Loading(false);", 
                  	   };
 
-    string saveButtonValue = "";
-
 WriteLiteral("\r\n\r\n");
 
                 using (Ajax.BeginForm("SaveExchangeSettings",
@@ -81,9 +79,6 @@ WriteLiteral("\r\n\r\n");
                // check passes, and enables Save only when both are "true".
                Write(Html.Hidden("serverConnection", "false"));
                Write(Html.Hidden("adConnection", "false"));
-
-               // Computed up front because the Save button is written at the end of the form.
-               saveButtonValue = Localizer.T(Html, "exchange-server", "Save");
 
                // Hidden round-trip fields, so values not edited in this dialog survive the post.
                Write(Html.HiddenFor(m => m.DontSetPasswordToNeverExpire));
@@ -256,7 +251,7 @@ WriteLiteral("> ");
 WriteLiteral(" </h3>\r\n");
 WriteLiteral("                ");
                            // The options are appended by the script after a successful connection.
-                           // The list is empty until then, and Url "#" loads nothing by itself.
+                           // Until then it holds only the saved value, and Url "#" loads nothing by itself.
                            Write(SharedHelpers.RenderFormRow(Localizer.T(Html, "exchange-server", "ClientAccessServer"),
                            Html.Partial("AsyncCombobox", new HC.Web.Models.Shared.AsyncComboboxModel() { Id= "ClientAccessServer", Name= "ClientAccessServer", Url="#", SelValue = !string.IsNullOrEmpty(Model.ClientAccessServer) ? Model.ClientAccessServer : "", CssClass = "form-control mandatory" })
                           ));
@@ -434,8 +429,8 @@ WriteLiteral("\r\n                                    </label>\r\n              
 WriteLiteral(" class=\"col-sm-3\"");
 WriteLiteral(">\r\n");
 WriteLiteral("                                    ");
-               // The number of hours after which exported files are deleted. Its range and unit
-               // rules come from the model's validation attributes.
+               // The number of hours after which exported files are deleted. Its range (1 to 720)
+               // comes from the model's Range attribute.
                Write(Html.EditorFor(model => model.DeleteFileAfterHours, new { htmlAttributes = new { @class = "ADbuttonStateChanger" } }));
 WriteLiteral("\r\n");
 WriteLiteral("                                    ");
@@ -544,7 +539,7 @@ WriteLiteral(" class=\"btn btn-primary\"");
 WriteLiteral("> <i");
 WriteLiteral(" class=\"fa fa-floppy-o\"");
 WriteLiteral("></i>&nbsp; &nbsp;");
-               Write(saveButtonValue);
+               Write(Localizer.T(Html, "exchange-server", "Save"));
 WriteLiteral("</button>\r\n            <button");
 WriteLiteral(" type=\"button\"");
 WriteLiteral(" class=\"btn btn-white\"");
@@ -686,7 +681,7 @@ WriteLiteral("', exchangeServerType: exchangeServerType, hostName: hostName, use
 "\r\n" +
 "        });\r\n" +
 "\r\n" +
-"        var result = setInterval(UpdateStatus, 50);\r\n" +
+"        var statusTimer = setInterval(UpdateStatus, 50);\r\n" +
 "        function UpdateStatus() {\r\n" +
 "            if (arr.length == count) {\r\n" +
 "                if (isConnected != null && isConnected != \"\" && isConnected == \"true\" && allDCConnected) {\r\n" +
@@ -716,7 +711,7 @@ WriteLiteral("', exchangeServerType: exchangeServerType, hostName: hostName, use
 "                    $.get(\"/ServerRoles/RenderResultMessage?success=false&errorCode=\" + errorCode + \"&closeDialog=false&hideMsg=true\", function () { });\r\n" +
 "                }\r\n" +
 "                $(\"form#ExchangeServer #verify\").removeClass(\"spinnerbg\");\r\n" +
-"                clearInterval(result);\r\n" +
+"                clearInterval(statusTimer);\r\n" +
 "            }\r\n" +
 "        }\r\n" +
 "\r\n" +
@@ -752,7 +747,7 @@ WriteLiteral("', exchangeServerType: exchangeServerType, hostName: hostName, use
 "        $.getJSON(url, {\r\n" +
 "            serverIp: '");
 
-                      // Credentials for the first connection check, which gates all the follow-up
+                      // The server IP for the first connection check, which gates all the follow-up
                       // loads.
                       Write(JsString(serverIP));
 
@@ -840,8 +835,8 @@ WriteLiteral("',\r\n" +
 "                    userName: userName,\r\n" +
 "                    userPassword: userPassword\r\n" +
 "\r\n" +
-"                }, function (exchangeServersData) {\r\n" +
-"                    $(exchangeServersData).each(function () {\r\n" +
+"                }, function (publicFolderServersData) {\r\n" +
+"                    $(publicFolderServersData).each(function () {\r\n" +
 "\r\n" +
 "                        //if (this.IsMbxServer.toString().toLowerCase() == \"true\") {\r\n" +
 "                        //    var mbxSpanCaption = $('<span/>').addClass('col-sm-4 control-label').html('');\r\n" +
