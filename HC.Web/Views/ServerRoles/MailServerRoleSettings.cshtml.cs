@@ -49,7 +49,7 @@ namespace ASP {
         public override void Execute() {
             
   
-    string serverType = "";
+    string platform = "";
     // The loading indicator is switched on before the post and off in OnComplete, which fires
     // after both success and failure.
     AjaxOptions ajaxOptions = new AjaxOptions
@@ -62,10 +62,10 @@ namespace ASP {
 WriteLiteral("\r\n\r\n");
 
   
-    // Html.Encode turns missing ViewData entries into empty text, so ip and serverType are never
-    // null below. Both are handed to every Browse picker and into the script block.
+    // Html.Encode turns missing ViewData entries into empty text, so ip and platform are never
+    // null below. Both are handed to every Browse picker; platform also goes into the script block.
     string ip = Html.Encode(ViewData["serverIP"]);
-    serverType = Html.Encode(ViewData["platform"]);
+    platform = Html.Encode(ViewData["platform"]);
 
 using (Ajax.BeginForm("SaveMailSettings", "ServerRoles", ajaxOptions, new { @class = "form-horizontal", name = "MailServer", id = "MailServer" }))
 {
@@ -183,14 +183,8 @@ WriteLiteral("\r\n                </div>\r\n");
                 // straight to the boolean IsHttps. "Http" comes first and is the choice when
                 // nothing matches.
                 var lstItems = new List<SelectListItem>();
-                SelectListItem objDefaultSelect = new SelectListItem();
-                objDefaultSelect.Text = "Http";
-                objDefaultSelect.Value = "false";
-                lstItems.Add(objDefaultSelect);
-                objDefaultSelect = new SelectListItem();
-                objDefaultSelect.Text = "Https";
-                objDefaultSelect.Value = "true";
-                lstItems.Add(objDefaultSelect);
+                lstItems.Add(new SelectListItem { Text = "Http", Value = "false" });
+                lstItems.Add(new SelectListItem { Text = "Https", Value = "true" });
 WriteLiteral("                <div");
 
 WriteLiteral(" class=\"smartermail\"");
@@ -447,7 +441,7 @@ WriteLiteral(">\r\n");
 
 WriteLiteral("                ");
 
-               Write(SharedHelpers.RenderFormRow(Html.T("mail-server", "DSNUseMailMaxDsnNamePathrName"), Html.TextBoxFor(model => model.VirtualDirPath, new { @class = "form-control mandatory" }), Html.ValidationMessageFor(model => model.VirtualDirPath)));
+               Write(SharedHelpers.RenderFormRow(Html.T("mail-server", "MailMaxVirtualDirPath"), Html.TextBoxFor(model => model.VirtualDirPath, new { @class = "form-control mandatory" }), Html.ValidationMessageFor(model => model.VirtualDirPath)));
 
 WriteLiteral("\r\n");
 
@@ -461,7 +455,7 @@ WriteLiteral("                ");
                    {
                        SelectedValue = Model.InstallPath,
                        Ip = ip,
-                       ServerType = serverType,
+                       ServerType = platform,
                        SkipFiles = true
                    }
                }), Html.ValidationMessageFor(model => model.InstallPath)));
@@ -484,10 +478,8 @@ WriteLiteral(">\r\n");
                  // There are only two binding choices. "VirtualIP" is listed first and is the
                  // default when MerakIpBinding matches neither value.
                  var ipBindingItems=new List<SelectListItem>();
-                SelectListItem objItem = new SelectListItem {Text="Virtual IP",Value="VirtualIP"};//For VirtualIP option  
-                ipBindingItems.Add(objItem);
-                SelectListItem obj = new SelectListItem { Text = "All Available", Value = "AllAvailable" };
-                ipBindingItems.Add(obj);
+                ipBindingItems.Add(new SelectListItem {Text="Virtual IP",Value="VirtualIP"});//For VirtualIP option
+                ipBindingItems.Add(new SelectListItem { Text = "All Available", Value = "AllAvailable" });
 WriteLiteral("\r\n");
 
 WriteLiteral("                ");
@@ -561,7 +553,7 @@ WriteLiteral("                ");
                {
                    SelectedValue = !string.IsNullOrEmpty(Model.ConfFilePath) ? Model.ConfFilePath : "",
                    Ip = ip,
-                   ServerType = serverType,
+                   ServerType = platform,
                    SkipFiles = false
                },
                @class = "mandatory"
@@ -577,7 +569,7 @@ WriteLiteral("                ");
                {
                    SelectedValue = !string.IsNullOrEmpty(Model.MailPidFile) ? Model.MailPidFile : "",
                    Ip = ip,
-                   ServerType = serverType,
+                   ServerType = platform,
                    SkipFiles = false
                },
                @class = "mandatory"
@@ -599,7 +591,7 @@ WriteLiteral("                ");
                {
                    SelectedValue = !string.IsNullOrEmpty(Model.ZmProvFilePath) ? Model.ZmProvFilePath : "",
                    Ip = ip,
-                   ServerType = serverType,
+                   ServerType = platform,
                    SkipFiles = false
                },
                @class = "mandatory"
@@ -630,7 +622,7 @@ WriteLiteral("                ");
                {
                    SelectedValue = !string.IsNullOrEmpty(Model.VpopHomeDirectory) ? Model.VpopHomeDirectory : "",
                    Ip = ip,
-                   ServerType = serverType,
+                   ServerType = platform,
                    SkipFiles = true
                },
                @class = "mandatory"
@@ -646,7 +638,7 @@ WriteLiteral("                ");
                 {
                     SelectedValue = !string.IsNullOrEmpty(Model.QmailHomeDirectory) ? Model.QmailHomeDirectory : "",
                     Ip = ip,
-                    ServerType = serverType,
+                    ServerType = platform,
                     SkipFiles = true
                 },
                 @class="mandatory"
@@ -668,7 +660,7 @@ WriteLiteral("                ");
                {
                    SelectedValue = !string.IsNullOrEmpty(Model.DovecotConfFile) ? Model.DovecotConfFile : "",
                    Ip = ip,
-                   ServerType = serverType,
+                   ServerType = platform,
                    SkipFiles = false
                },
                @class = "mandatory"
@@ -686,7 +678,7 @@ WriteLiteral("                ");
                {
                    SelectedValue = !string.IsNullOrEmpty(Model.DovecotServiceFile) ? Model.DovecotServiceFile : "",
                    Ip = ip,
-                   ServerType = serverType,
+                   ServerType = platform,
                    SkipFiles = false
                },
                @class = ""
@@ -708,7 +700,7 @@ WriteLiteral("                ");
                {
                    SelectedValue = !string.IsNullOrEmpty(Model.MailServiceFile) ? Model.MailServiceFile : "",
                    Ip = ip,
-                   ServerType = serverType,
+                   ServerType = platform,
                    SkipFiles = false
                },
                @class = ""
@@ -735,7 +727,7 @@ Write(SharedHelpers.RenderFormRow(Html.T("mail-server", "WebMailAccessURL"), Htm
 
 // Only "LINUX", in any case, selects the Linux help text. Empty or any other platform value falls
 // through to the Windows help.
-if (serverType.ToUpperInvariant() == "LINUX")
+if (platform.ToUpperInvariant() == "LINUX")
 {
                 
            Write(SharedHelpers.RenderFormRow("", Html.Label("webmailLabelLinux", Html.T("mail-server", "WebMailHelpLinux"), new { @class = "mailserverhelp", style = "font-weight:normal;" }), null, false, "", null, null, null));
@@ -810,9 +802,9 @@ WriteLiteral("</button>\r\n    </div>\r\n</div>\r\n");
 // ValidationMessageFor rules would not run on this form.
 WriteLiteral("\r\n<script>\r\n    Servers.ShowHideMailServerElements(\"");
 
-                                 // serverType is already HTML-encoded, and here it lands inside a
+                                 // platform is already HTML-encoded, and here it lands inside a
                                  // JavaScript string literal.
-                                 Write(serverType);
+                                 Write(platform);
 
 WriteLiteral("\");\r\n    $(\'form#MailServer .superior\').each(Servers.ShowHideFields);\r\n    $(\'form" +
 "#MailServer .superior\').change(Servers.ShowHideFields);\r\n    $(\'form#MailServer " +
