@@ -41,7 +41,7 @@ public override void Execute() {
     else{
 		platform = @Html.Encode(this.ViewData["platform"]);
 
-		if (platform.ToLowerInvariant() == "Windows".ToLowerInvariant()) {
+		if (platform.ToLowerInvariant() == "windows") {
 			isVirtualization = false;
 		}
 		else {
@@ -92,21 +92,19 @@ WriteLiteral(">\r\n");
                 var providers = new List<SelectListItem>();
                 if (Model.VirtualizationServerTypes != null && Model.VirtualizationServerTypes.Any())
                 {
-                    foreach (var providerType in (MultiSelectList)Model.VirtualizationServerTypes)
+                    foreach (var providerType in Model.VirtualizationServerTypes)
                     {
                         if (Model.ProviderEnabled == false) {
                             if (string.Equals(providerType.Value,Model.SelectedVirtualizationServerType,StringComparison.InvariantCultureIgnoreCase)) {
-                                var providerItem = new SelectListItem { Text = providerType.Text,
-				Value = providerType.Value };
-                                providers.Add(providerItem);
+                                providers.Add(new SelectListItem { Text = providerType.Text,
+				Value = providerType.Value });
                                 break;
                             }
                             
                         }
                         else {
-                            var providerItem = new SelectListItem { Text = providerType.Text,
-				Value = providerType.Value };
-                            providers.Add(providerItem);
+                            providers.Add(new SelectListItem { Text = providerType.Text,
+				Value = providerType.Value });
                         }
 
                       
@@ -116,9 +114,8 @@ WriteLiteral(">\r\n");
                 else
                 {
                     isProviderSet = false;
-                    var providerItem = new SelectListItem {Text = "No virtualization provider found", 
-				Value = "0" };
-                    providers.Add(providerItem);
+                    providers.Add(new SelectListItem {Text = "No virtualization provider found", 
+				Value = "0" });
                 }
 
 
@@ -141,52 +138,48 @@ WriteLiteral(" class=\"hyperv allPossibleInstances\"");
 
 WriteLiteral(">\r\n");
 
-               object hyperVversionHtmlAttributes = new {@class = "form-control mandatory buttonStateChanger mandatory"};
+               object versionHtmlAttributes = new {@class = "form-control mandatory buttonStateChanger mandatory"};
               var hyperVversions = new List<SelectListItem>();
               if (Model.ProviderEnabled == false)
               {
-                  hyperVversionHtmlAttributes = new
+                  versionHtmlAttributes = new
                   {
                       @class = "form-control mandatory buttonStateChanger mandatory",
                       disabled = "true"
                   };
                   if (Model.HyperVVersion == 1)
                   {
-                      var version1 = new SelectListItem
+                      hyperVversions.Add(new SelectListItem
                       {
                           Text = "HyperVV1",
                           Value = "1"
-                      };
-                      hyperVversions.Add(version1);
+                      });
                   }
                   else if (Model.HyperVVersion == 2)
                   {
-                      var version2 = new SelectListItem
+                      hyperVversions.Add(new SelectListItem
                       {
                           Text = "HyperVV2",
                           Value = "2"
-                      };
-                      hyperVversions.Add(version2);
+                      });
                   }
               }
               else
               {
-                  var version1 = new SelectListItem
+                  hyperVversions.Add(new SelectListItem
                   {
                       Text = "HyperVV1",
                       Value = "1"
-                  };
-                  hyperVversions.Add(version1);
-                  var version2 = new SelectListItem
+                  });
+                  hyperVversions.Add(new SelectListItem
                   {
                       Text = "HyperVV2",
                       Value = "2"
-                  };
-                  hyperVversions.Add(version2);
+                  });
               }
 
 Write(SharedHelpers.RenderFormRow(Localizer.T(Html, "virtualization-server", "HyperVServerVersion"),
-                                Html.DropDownListFor(x => x.HyperVVersion, hyperVversions, hyperVversionHtmlAttributes), null));
+                                Html.DropDownListFor(x => x.HyperVVersion, hyperVversions, versionHtmlAttributes), null));
 
 WriteLiteral("\r\n\r\n            </div>\r\n            <div");
 
@@ -198,45 +191,41 @@ WriteLiteral(">\r\n");
                 var vmwareVersions = new List<SelectListItem>();
                 if (Model.ProviderEnabled == false)
                 {
-                   hyperVversionHtmlAttributes = new {@class = "form-control mandatory buttonStateChanger mandatory",
+                   versionHtmlAttributes = new {@class = "form-control mandatory buttonStateChanger mandatory",
 				disabled = "true"};
                     if (Model.VmWareVersion == 2)
                     {
-                        var version1 = new SelectListItem
+                        vmwareVersions.Add(new SelectListItem
                         {
                             Text = "Below V6.5",
                             Value = "2"
-                        };
-                        vmwareVersions.Add(version1);
+                        });
                     }
                     else if (Model.VmWareVersion == 3)
                     {
-                        var version2 = new SelectListItem
+                        vmwareVersions.Add(new SelectListItem
                         {
                             Text = "Equal or Above v6.5",
                             Value = "3"
-                        };
-                        vmwareVersions.Add(version2);
+                        });
                     }
                 }
                 else
                 {
-                    var version1 = new SelectListItem
+                    vmwareVersions.Add(new SelectListItem
                     {
                         Text = "Below V6.5",
                         Value = "2"
-                    };
-                    vmwareVersions.Add(version1);
-                    var version2 = new SelectListItem
+                    });
+                    vmwareVersions.Add(new SelectListItem
                     {
                         Text = "Equal and Above V6.5",
                         Value = "3"
-                    };
-                    vmwareVersions.Add(version2);
+                    });
                 }
 
 Write(SharedHelpers.RenderFormRow(Localizer.T(Html, "virtualization-server", "HyperVServerVersion"),
-                                    Html.DropDownListFor(x => x.VmWareVersion, vmwareVersions, hyperVversionHtmlAttributes), null));
+                                    Html.DropDownListFor(x => x.VmWareVersion, vmwareVersions, versionHtmlAttributes), null));
 
 WriteLiteral("\r\n            </div>\r\n        </div>\r\n        <h3");
 
