@@ -22,8 +22,8 @@ namespace ASP
         {
         }
         /// <summary>
-        /// Hides the base property with a typed one, so page code reaches the members of
-        /// global_asax without casting each time.
+        /// The application instance, typed, so page code reaches the members of global_asax
+        /// without casting each time.
         /// </summary>
         protected global_asax ApplicationInstance
         {

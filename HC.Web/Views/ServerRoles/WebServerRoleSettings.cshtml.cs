@@ -27,7 +27,7 @@ namespace ASP
     {
         public override void Execute()
         {
-string id = ""
+string serverId = ""
             ;
 var ajaxOpts = new AjaxOptions
 {
@@ -43,14 +43,14 @@ using (Ajax.BeginForm("SaveWebSettings", "ServerRoles", ajaxOpts, new { @class =
     var platform = Html.Encode(ViewData["platform"]);
     var serverIp = Html.Encode(ViewData["serverIP"]);
     bool sniEnabled = Convert.ToBoolean(ViewData["sniEnabled"]);
-    id = Html.Encode(ViewData["serverId"])
+    serverId = Html.Encode(ViewData["serverId"])
     ;
     
                      Write(Html.Hidden("roleId",Html.Encode(ViewData["roleId"])));
 
     Localizer.T(Html, "web-server", "SaveSettings");
 
-                     Write(Html.Hidden("serverId", id));
+                     Write(Html.Hidden("serverId", serverId));
 
                                 Write(Html.Hidden("serverIpAddressHidden",serverIp));
 
@@ -273,7 +273,7 @@ WriteLiteral("            ");
                                                               {
                                                                   Id = "DomainControllerName",
                                                                   Name = "DomainControllerName",
-                                                                  Url = ("/WebServer/GetDomainControllers?serverId=" + id),
+                                                                  Url = ("/WebServer/GetDomainControllers?serverId=" + serverId),
                                                                   SelValue = !string.IsNullOrEmpty(Model.DomainControllerName) ? Model.DomainControllerName : ""
                                                               }), null,
                                                               false, ""));
@@ -338,7 +338,7 @@ if (platform.ToUpperInvariant() == "LINUX")
 {
     
 Write(SharedHelpers.RenderFormRow(Localizer.T(Html, "web-server", "webserverport"),
-        Html.TextBoxFor(Model => Model.WebServerPort, new { @class = "form-control control-verysmall" }),
+        Html.TextBoxFor(model => model.WebServerPort, new { @class = "form-control control-verysmall" }),
         null, false, "", "", "", Localizer.T(Html, "web-server", "DefaultLinWebServerPort")));
 
 }
@@ -405,7 +405,7 @@ Write(SharedHelpers.RenderFormRow(Localizer.T(Html, "web-server", "SSLEnabledWeb
                             {
                                 Id = "SslEnabledWebsite",
                                 Name = "SslEnabledWebsite",
-                                Url = ("/WebServer/GetServerWebsites?serverId=" + id),
+                                Url = ("/WebServer/GetServerWebsites?serverId=" + serverId),
                                 SelValue = !string.IsNullOrEmpty(Model.SslEnabledWebsite) ? Model.SslEnabledWebsite : ""
                             }), null,
                             false, ""));
@@ -2253,7 +2253,7 @@ WriteLiteral(">\r\n");
 
 WriteLiteral("                                    ");
 
-Write(Html.RadioButtonFor(x => x.DotNetVersion, (string)name, i == 1 && Model.DotNetVersion == null ? new { @checked = "checked" } : null));
+Write(Html.RadioButtonFor(x => x.DotNetVersion, name, i == 1 && Model.DotNetVersion == null ? new { @checked = "checked" } : null));
 
 WriteLiteral("\r\n");
 
@@ -2365,7 +2365,7 @@ WriteLiteral("\r\n<script>\r\n    $.validator.unobtrusive.parse(\'form#WebServer
 
 WriteLiteral("\" + \"&serverId=\" + \"");
 
-            Write(id);
+            Write(serverId);
 
 WriteLiteral("\"));\r\n\r\n    var platfrom = $(\'form#WebServer #Platfrom\').val();\r\n    if" +
 " (platfrom.toUpperCase() == \"WINDOWS\") {\r\n        Servers.GetFtpServerSites();" +
