@@ -20,14 +20,9 @@ namespace HC.Stubs
         public const string PathNotFound = "PathNotFound";
 
         private const string FileName = "ManagedMachines.xml";
-        private static readonly object Sync = new object();
-        private static XElement machines;
-
         /// <summary>The lock to hold while reading or changing the items.</summary>
-        public static object Lock
-        {
-            get { return Sync; }
-        }
+        public static readonly object Lock = new object();
+        private static XElement machines;
 
         private static XElement Root
         {
@@ -55,7 +50,7 @@ namespace HC.Stubs
         /// </summary>
         private static List<XElement> Hosts(string address)
         {
-            lock (Sync)
+            lock (Lock)
             {
                 return Root.Elements("Host").Where(h =>
                     string.Equals((string)h.Attribute("Address"), (address ?? "").Trim(), StringComparison.OrdinalIgnoreCase)
@@ -92,7 +87,7 @@ namespace HC.Stubs
         /// <summary>Every item of one kind, on whichever host holds it.</summary>
         public static List<XElement> AllItems(string kind)
         {
-            lock (Sync)
+            lock (Lock)
             {
                 return Root.Elements("Host").SelectMany(h => h.Elements(kind)).ToList();
             }
@@ -136,7 +131,7 @@ namespace HC.Stubs
         /// <summary>Writes the items, as changed, to the working copy.</summary>
         public static void Save()
         {
-            lock (Sync)
+            lock (Lock)
             {
                 Directory.CreateDirectory(AppData.DataFolder);
                 Root.Save(Path.Combine(AppData.DataFolder, FileName));

@@ -12,8 +12,7 @@ namespace HC.Web.Controllers
         /// </summary>
         public JsonResult CheckSimpleDnsConnectivity(string apiUrl, string userId, string password)
         {
-            string error = ManagedMachines.Connect(VirtualizationServerController.HostOf(apiUrl), userId, password);
-            return ConnectionStatus(error, "Connected");
+            return ConnectionStatus(ManagedMachines.Connect(VirtualizationServerController.HostOf(apiUrl), userId, password), "Connected");
         }
     }
 }

@@ -50,8 +50,7 @@ namespace HC.Web.Controllers
             for (int i = 0; i < Steps.Length; i++)
             {
                 List<string> values = images.Select(x => (string)x.Attribute(Steps[i])).Distinct().ToList();
-                string value;
-                value = chosen.TryGetValue(Steps[i], out value) && values.Contains(value) ? value : values.FirstOrDefault();
+                string value = chosen.TryGetValue(Steps[i], out string wanted) && values.Contains(wanted) ? wanted : values.FirstOrDefault();
                 images = images.Where(x => (string)x.Attribute(Steps[i]) == value).ToList();
                 if (i < first)
                 {

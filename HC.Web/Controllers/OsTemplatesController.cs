@@ -23,12 +23,12 @@ namespace HC.Web.Controllers
         private static readonly string[][] Providers = { new[] { "hyperv", "Hyper-V" }, new[] { "vmware", "VMware" }, new[] { "azure", "Azure" } };
 
         /// <summary>The base OS types (resource components): id, name and the providers that offer it.</summary>
-        private static readonly Tuple<int, string, string>[] BaseOsTypes =
+        private static readonly (int Id, string Name, string Providers)[] BaseOsTypes =
         {
-            Tuple.Create(1, "Windows Server 2022", "hyperv vmware azure"),
-            Tuple.Create(2, "Windows Server 2019", "hyperv vmware azure"),
-            Tuple.Create(3, "Ubuntu Server 22.04", "hyperv vmware azure"),
-            Tuple.Create(4, "CentOS 7", "vmware"),
+            (1, "Windows Server 2022", "hyperv vmware azure"),
+            (2, "Windows Server 2019", "hyperv vmware azure"),
+            (3, "Ubuntu Server 22.04", "hyperv vmware azure"),
+            (4, "CentOS 7", "vmware"),
         };
 
         public static List<VmOsTemplateModel> Templates()
@@ -92,8 +92,8 @@ namespace HC.Web.Controllers
         {
             var servers = from server in ServerModel.All()
                           from role in server.Roles
-                          let provider = Array.FindIndex(Providers, p => p[0] == role.ServerType)
-                          where role.RoleType == "Virtualization" && provider >= 0
+                          let providerIndex = Array.FindIndex(Providers, p => p[0] == role.ServerType)
+                          where role.RoleType == "Virtualization" && providerIndex >= 0
                           select new
                           {
                               server.ServerId,
@@ -104,10 +104,10 @@ namespace HC.Web.Controllers
                               Provider = role.ServerType == "azure" ? "azure" : null,
                               RepositoryId = ManagedMachines.Items(server.ServerIp, "TemplateRepository").Select(r => (int)r.Attribute("Id")).FirstOrDefault(),
                               VirtualizationVersion = role.ServerType == "hyperv" ? HyperVVersion(role.RoleId) : 0,
-                              ProviderId = provider + 1,
-                              ProviderName = Providers[provider][1],
-                              BaseOsTypes = BaseOsTypes.Where(os => os.Item3.Split(' ').Contains(role.ServerType))
-                                  .Select(os => new { Value = os.Item1, DisplayName = os.Item2 })
+                              ProviderId = providerIndex + 1,
+                              ProviderName = Providers[providerIndex][1],
+                              BaseOsTypes = BaseOsTypes.Where(os => os.Providers.Split(' ').Contains(role.ServerType))
+                                  .Select(os => new { Value = os.Id, DisplayName = os.Name })
                           };
             return Json(servers.ToList(), JsonRequestBehavior.AllowGet);
         }

@@ -14,8 +14,7 @@ namespace HC.Web.Controllers
     {
         public JsonResult CheckVirtualizationServerConnection(VirtualizationHostLogon logon)
         {
-            string error = Connect(logon);
-            return ConnectionStatus(error);
+            return ConnectionStatus(Connect(logon));
         }
 
         public JsonResult GetDataStores(VirtualizationHostLogon logon)
