@@ -8,7 +8,7 @@ namespace HC.Web.Common.Helpers
     public static class InputMaskHelper
     {
         /// <summary>
-        /// A text box that takes digits only (type="number").
+        /// A number box (type="number", min 0).
         /// </summary>
         public static MvcHtmlString NumberTextBoxFor<TModel, TProperty>(HtmlHelper<TModel> html, Expression<Func<TModel, TProperty>> expression, string @class = null, object placeholder = null)
         {
