@@ -6,8 +6,8 @@ namespace HC.Web.Controllers
     using HC.Web.Common;
 
     /// <summary>
-    /// What the panel's controllers (all but AmazonVm's) answer with: the result script that the pages' Ajax
-    /// forms run, showing a success or error message in the layout's status popup.
+    /// What the panel's controllers (all but AmazonVm's) answer with: the result script that the
+    /// pages' Ajax forms run, showing a success or error message in the layout's status popup.
     /// </summary>
     public abstract class BaseController : Controller
     {
